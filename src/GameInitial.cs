@@ -10,7 +10,7 @@ public class GameInitial : MonoBehaviour {
 	public GameObject systemTools;
 
 	/// <summary>
-	/// Runs before Start. It writes first-launch defaults for music and language and raises the
+	/// Runs before Start. It writes the first-launch defaults of every key it names and raises the
 	/// Ammo_75 count to its floor.
 	/// </summary>
 	void Awake(){
@@ -35,27 +35,27 @@ public class GameInitial : MonoBehaviour {
 
         //first of all - init crate timer
         string nowstr = systemTools.GetComponent<System_Tools_Scripts>().GetTimeStringNow();
-        PlayerPrefs.GetString("crateRewardTime", nowstr);
+        if(!PlayerPrefs.HasKey("crateRewardTime")){ PlayerPrefs.SetString("crateRewardTime", nowstr);}
 
 
         //DAILY SHOP
-        PlayerPrefs.GetInt("MedalProgress1", 0);
-        PlayerPrefs.GetInt("MedalProgress2", 0);
-        PlayerPrefs.GetInt("MedalProgress3", 0);
+        if(!PlayerPrefs.HasKey("MedalProgress1")){ PlayerPrefs.SetInt("MedalProgress1", 0);}
+        if(!PlayerPrefs.HasKey("MedalProgress2")){ PlayerPrefs.SetInt("MedalProgress2", 0);}
+        if(!PlayerPrefs.HasKey("MedalProgress3")){ PlayerPrefs.SetInt("MedalProgress3", 0);}
 
-        PlayerPrefs.GetString("mdl_incrmtl", "000000000000000000000"); // Medal for the incremental
-        PlayerPrefs.GetString("mdl_sngbatt", "000000000000000000000"); // Medal for the single battle
+        if(!PlayerPrefs.HasKey("mdl_incrmtl")){ PlayerPrefs.SetString("mdl_incrmtl", "000000000000000000000");} // Medal for the incremental
+        if(!PlayerPrefs.HasKey("mdl_sngbatt")){ PlayerPrefs.SetString("mdl_sngbatt", "000000000000000000000");} // Medal for the single battle
 
-        PlayerPrefs.GetString("RankBonus", "100000000000000000");
+        if(!PlayerPrefs.HasKey("RankBonus")){ PlayerPrefs.SetString("RankBonus", "100000000000000000");}
 
 
-		PlayerPrefs.GetInt ("Tutorial", 0);
+		if(!PlayerPrefs.HasKey("Tutorial")){ PlayerPrefs.SetInt("Tutorial", 0);}
 		//0 - haven't done
 		//1 - done
 		
 		//PREPARE TOTAL SCORE
-		PlayerPrefs.GetInt("TotalScore",0);
-		PlayerPrefs.GetInt ("TotalDestroyed", 0);
+		if(!PlayerPrefs.HasKey("TotalScore")){ PlayerPrefs.SetInt("TotalScore", 0);}
+		if(!PlayerPrefs.HasKey("TotalDestroyed")){ PlayerPrefs.SetInt("TotalDestroyed", 0);}
 
 		// These texts follow the detected system language, not the saved one. Start then rewrites
 		// both texts from the saved language.
@@ -73,13 +73,13 @@ public class GameInitial : MonoBehaviour {
 		
 		//AMMO
 		
-		PlayerPrefs.GetInt("Dogtags",20);
-		PlayerPrefs.GetInt("Rarecrates",3);
+		if(!PlayerPrefs.HasKey("Dogtags")){ PlayerPrefs.SetInt("Dogtags", 20);}
+		if(!PlayerPrefs.HasKey("Rarecrates")){ PlayerPrefs.SetInt("Rarecrates", 3);}
 		
-		PlayerPrefs.GetInt("Ammo_75",0);
-		PlayerPrefs.GetInt("Ammo_HE",0);
-		PlayerPrefs.GetInt("Ammo_AP",0);
-        PlayerPrefs.GetInt("Ammo_FT", 0);
+		if(!PlayerPrefs.HasKey("Ammo_75")){ PlayerPrefs.SetInt("Ammo_75", 0);}
+		if(!PlayerPrefs.HasKey("Ammo_HE")){ PlayerPrefs.SetInt("Ammo_HE", 0);}
+		if(!PlayerPrefs.HasKey("Ammo_AP")){ PlayerPrefs.SetInt("Ammo_AP", 0);}
+        if(!PlayerPrefs.HasKey("Ammo_FT")){ PlayerPrefs.SetInt("Ammo_FT", 0);}
 		
 		// Runs on every launch, not only the first. Any Ammo_75 count below 100 becomes 100, and
 		// higher counts are kept.

@@ -1,0 +1,41 @@
+// Starts the host in-process with its own PlayerPrefs file and a fixed random seed, and feeds it typed commands.
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+sealed class HostRun : IDisposable
+{
+    readonly StringWriter output = new StringWriter();
+    readonly string prefsFile = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".json");
+    readonly GameHost host;
+
+    /// <summary>Prefs stored before the game starts, as an earlier run would have left them.</summary>
+    public HostRun(params (string key, object value)[] prefs)
+    {
+        host = new GameHost(output, prefsFile, 1234);
+        foreach ((string key, object value) in prefs)
+            if (value is int i) PlayerPrefs.SetInt(key, i); else PlayerPrefs.SetString(key, value.ToString());
+        host.Start();
+    }
+
+    /// <summary>Runs the commands and returns what the game printed meanwhile.</summary>
+    public string Do(params string[] commands)
+    {
+        output.GetStringBuilder().Clear();
+        foreach (string c in commands) host.Execute(c);
+        return output.ToString();
+    }
+
+    public int Int(string key) => PlayerPrefs.GetInt(key);
+    public string Str(string key) => PlayerPrefs.GetString(key);
+
+    public void Dispose()
+    {
+        host.Stop();
+        Engine.Reset();
+        File.Delete(prefsFile);
+    }
+}
