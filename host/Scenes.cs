@@ -7,6 +7,7 @@ static class Scenes
     public static void Register()
     {
         Add("Main_Menu", MainMenuScene.Build);
+        Add("WavesOT_Mission", BattleScene.Build);
     }
 
     /// <summary>Every scene gets the orthographic main camera first.</summary>

@@ -5,51 +5,31 @@ using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
-public static class Battle
+static class BattleScene
 {
     static readonly Assembly Game = typeof(GameController).Assembly;
 
+    // a child placed in its parent's frame (Build.Obj places in world space)
     static GameObject Obj(string name, Transform parent = null, float x = 0, float y = 0, string tag = null)
     {
-        GameObject go = new GameObject(name);
-        if (parent != null) go.transform.SetParent(parent, false);
+        GameObject go = global::Build.Obj(name, parent == null ? null : parent.gameObject, tag);
         go.transform.localPosition = new Vector3(x, y, 0);
-        if (tag != null) go.tag = tag;
         return go;
     }
 
     static Component Add(GameObject go, string type) => go.AddComponent(Game.GetType(type, true));
 
-    static void Set(object target, string field, object value) =>
-        target.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+    static void Set(object target, string field, object value) => target.GetType().GetField(field).SetValue(target, value);
 
-    static BoxCollider2D Box(GameObject go, float w, float h, float ox = 0, float oy = 0)
-    {
-        BoxCollider2D c = go.AddComponent<BoxCollider2D>();
-        c.size = new Vector2(w, h);
-        c.offset = new Vector2(ox, oy);
-        return c;
-    }
+    static BoxCollider2D Box(GameObject go, float w, float h) => global::Build.Box(go, w, h);
 
-    static CircleCollider2D Circle(GameObject go, float r)
-    {
-        CircleCollider2D c = go.AddComponent<CircleCollider2D>();
-        c.radius = r;
-        return c;
-    }
+    static CircleCollider2D Circle(GameObject go, float r) => global::Build.Circle(go, r);
 
-    static Text Label(string name, Transform parent, float x = 0, float y = 0)
-    {
-        GameObject go = Obj(name, parent, x, y);
-        return go.AddComponent<Text>();
-    }
+    static Text Label(string name, Transform parent, float x = 0, float y = 0) => Obj(name, parent, x, y).AddComponent<Text>();
 
     static GameObject Prefab(GameObject go) => Engine.MakeAsset(go);
 
-    static void Sounds(GameObject go, int n)
-    {
-        for (int i = 0; i < n; i++) go.AddComponent<AudioSource>();
-    }
+    static void Sounds(GameObject go, int n) => global::Build.Sounds(go, n);
 
     /// <summary>Effects that destroy themselves, for the fields that only show something.</summary>
     static GameObject Effect(string name, float life = 0.6f)
@@ -187,12 +167,9 @@ public static class Battle
     }
 
     /// <summary>The battle: the train on the railroad, the crosshair, the guns, the spawner and the HUD.</summary>
-    public static void WavesOT_Mission()
+    public static void Build()
     {
         Kit k = MakeKit();
-        GameObject cam = Obj("Main Camera", null, 0, 0, "MainCamera");
-        cam.AddComponent<Camera>();
-        cam.transform.position = new Vector3(0, 0, -10);
         GameObject rank = Obj("RankClass");
         rank.AddComponent<RankClass>();
 
