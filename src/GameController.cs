@@ -123,6 +123,10 @@ public class GameController : MonoBehaviour {
 				medalsManager.HideMedals();
 			}
 		}
+
+		if (sceneName.StartsWith("Op01M") && MissionGoal(sceneName)) {
+			MissionVictory(sceneName);
+		}
 	}
 
 	void ShowMenu (GameObject menu) {
@@ -172,6 +176,7 @@ public class GameController : MonoBehaviour {
 
 	public void TanksDestroyed (string vehicle, string destructedBy, List<string> causes) {
 		tanksDestroyed++;
+		MissionKills(vehicle, destructedBy, causes);
 		CheckIncMedals("destroyed", 1);
 		CheckMedals();
 	}
@@ -233,9 +238,8 @@ public class GameController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Ends an Operation mission as won. The grade goes into the mission's own key (2 poor: the
-	/// train was hit, 3 average: no damage, 4 perfect: no damage and no tank trap left), never
-	/// lower than an earlier grade, and the next mission is unlocked.
+	/// Ends an Operation mission as won. The grade (MissionGrade) goes into the mission's own key,
+	/// never lower than an earlier grade, and the next mission is unlocked.
 	/// </summary>
 	public void MissionVictory (string mission) {
 		if (victory || gameOver) {
@@ -248,14 +252,7 @@ public class GameController : MonoBehaviour {
 		SetIconsInactive();
 		sounds[24].Play();
 
-		Train_Move_sc train = GameObject.Find("Armored Train").GetComponent<Train_Move_sc>();
-		int grade = 2;
-		if (train.hitpoints >= train.maxHitpoints) {
-			grade = 3;
-			if (GameObject.FindGameObjectsWithTag("Trap").Length == 0) {
-				grade = 4;
-			}
-		}
+		int grade = MissionGrade(mission);
 		if (PlayerPrefs.GetInt(mission) < grade) {
 			PlayerPrefs.SetInt(mission, grade);
 		}
@@ -413,5 +410,66 @@ public class GameController : MonoBehaviour {
 	/// </summary>
 	public void PauseQuitTotals () {
 		Totals();
+	}
+
+	// Operation First Fire: the kills that the missions' goals and grades count.
+	int airstrikeKills, mineKills, apKills, flameKills, ammorackKills, vkMotorKills, tigerMotorKills;
+
+	void MissionKills (string vehicle, string destructedBy, List<string> causes) {
+		if (destructedBy == "Airstrike") { airstrikeKills++; }
+		if (destructedBy == "mine") { mineKills++; }
+		if (destructedBy == "AP20") { apKills++; }
+		if (destructedBy == "Flames") { flameKills++; }
+		if (causes.Exists(c => c.StartsWith(vehicle + "ammorack"))) { ammorackKills++; }
+		if (vehicle == "VK3001H" && causes.Exists(c => c.StartsWith("VK3001Hmotor"))) { vkMotorKills++; }
+		if (vehicle == "Tiger" && causes.Exists(c => c.StartsWith("Tigermotor"))) { tigerMotorKills++; }
+	}
+
+	/// <summary>
+	/// The goal of each Operation First Fire mission, as its texts give it (pauText2). A platoon is
+	/// the 4 tanks that the mission's spawner keeps on the field at most, a big platoon twice that,
+	/// and lots of tanks the 31 of the spawner's first part. Op01M01 is won by its tank's retreat.
+	/// </summary>
+	bool MissionGoal (string mission) {
+		switch (mission) {
+			case "Op01M02": return tanksDestroyed >= 4;
+			case "Op01M03": return tanksDestroyed >= 4;
+			case "Op01M04": return airstrikeKills >= 10;
+			case "Op01M05": return mineKills >= 2;
+			case "Op01M06": return trapsCounter >= 10;
+			case "Op01M07": return tanksDestroyed >= 8;
+			case "Op01M08": return ammorackKills >= 10;
+			case "Op01M09": return airstrikeKills >= 10 && damagedByHESHell >= 15;
+			case "Op01M10": return tanksDestroyed >= 4;
+			case "Op01M11": return tanksDestroyed >= 31;
+			case "Op01M12": return tigerMotorKills >= 10;
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// The grade of a won mission: 2 poor (alive, pauText5), 3 average (pauText4), 4 perfect
+	/// (pauText3). Undamaged is the train at its full hitpoints.
+	/// </summary>
+	int MissionGrade (string mission) {
+		Train_Move_sc train = GameObject.Find("Armored Train").GetComponent<Train_Move_sc>();
+		bool undamaged = train.hitpoints >= train.maxHitpoints;
+		bool average = undamaged;
+		bool perfect = undamaged;
+		switch (mission) {
+			case "Op01M01": perfect = undamaged && GameObject.FindGameObjectsWithTag("Trap").Length == 0; break;
+			case "Op01M02": average = undamaged && ammorackKills >= 1; perfect = undamaged && ammorackKills >= 4; break;
+			case "Op01M03": perfect = undamaged && damagedByHESHell >= 4; break;
+			case "Op01M04": average = supportCratesIG >= 5; perfect = undamaged && supportCratesIG >= 5; break;
+			case "Op01M05": average = supportCratesIG >= 6; perfect = undamaged && supportCratesIG >= 8; break;
+			case "Op01M06": perfect = undamaged && tanksDestroyed >= 50; break;
+			case "Op01M07": perfect = undamaged && vkMotorKills >= 2; break;
+			case "Op01M08": perfect = undamaged && tanksDestroyed >= 60; break;
+			case "Op01M09": perfect = undamaged && bonusCratesIG >= 15; break;
+			case "Op01M10": average = apKills >= 6; perfect = undamaged && apKills >= 10; break;
+			case "Op01M11": average = supportCratesIG >= 5; perfect = undamaged && supportCratesIG >= 10; break;
+			case "Op01M12": average = flameKills >= 5; perfect = undamaged && flameKills >= 10; break;
+		}
+		return perfect ? 4 : average ? 3 : 2;
 	}
 }

@@ -19,7 +19,7 @@ static class BattleScene
 
     static Component Add(GameObject go, string type) => go.AddComponent(Game.GetType(type, true));
 
-    static void Set(object target, string field, object value) => target.GetType().GetField(field).SetValue(target, value);
+    static void Set(object target, string field, object value) => target.GetType().GetField(field)?.SetValue(target, value);
 
     static BoxCollider2D Box(GameObject go, float w, float h) => global::Build.Box(go, w, h);
 
