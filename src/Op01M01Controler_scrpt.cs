@@ -5,6 +5,7 @@ public class Op01M01Controler_scrpt : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		GameObject.Find ("TrainCanon").GetComponent<CanonFire_sc> ().enabled = false;
+		// On, as CanonFire_sc itself holds the shot in Op01M01 and answers a tap with the jammed gun.
+		GameObject.Find ("TrainCanon").GetComponent<CanonFire_sc> ().enabled = true;
 	}
 }
