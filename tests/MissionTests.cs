@@ -1,0 +1,122 @@
+// Issue 6's jobs through the host: the campaign mission, the missions of Operation First Fire and the tutorial;
+// then the mission rules (goal met, grades, unlocks).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+
+public class MissionTests
+{
+    /// <summary>Where an object is on the screen, as `show` prints it.</summary>
+    static Vector2 Where(HostRun game, string name)
+    {
+        Match m = Regex.Match(game.Do("show " + name), @"at \((-?[\d.]+), (-?[\d.]+)\)");
+        Assert.True(m.Success, name + " is not in the scene");
+        return new Vector2(float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture), float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture));
+    }
+
+    /// <summary>Waits, as a player watching it, until the vehicle has come down to the height y.</summary>
+    static Vector2 WaitUntilBelow(HostRun game, string name, float y)
+    {
+        for (int i = 0; i < 300; i++)
+        {
+            Vector2 at = Where(game, name);
+            if (at.y <= y) return at;
+            game.Do("wait 0.1");
+        }
+        throw new Exception(name + " never came down to " + y);
+    }
+
+    /// <summary>Aims the circle at (x, y), lets the cross get there and fires the 75 mm gun from the rails
+    /// when the tank has come down far enough for the shell to meet it.</summary>
+    static void ShootTankAt(HostRun game, float x, float y)
+    {
+        game.Do($"tap {x.ToString(CultureInfo.InvariantCulture)} {y.ToString(CultureInfo.InvariantCulture)}", "wait 5");
+        WaitUntilBelow(game, "Pz38(Clone)", y + 0.3f);
+        game.Do("tap 0 -3.6");
+    }
+
+    [Fact]
+    public void CampaignMissionWonWithOneShotGivesTwoStarsAndOpensTheNextMission()
+    {
+        using HostRun game = new HostRun(("cmpgn01", "1000"));
+        game.Do("load Campaign_Mission");
+        Assert.Contains("Goal: Pz38 destroyed: 0", game.Do("key escape", "show Pause Menu"));
+        game.Do("press Pause_Menu Unpause");
+        ShootTankAt(game, 0, 2);
+        string shown = game.Do("wait 12", "show Victory Menu");
+        Assert.Contains("Victory Menu: active at (0.00, 0.00)", shown);
+        Assert.Contains("Victory: VICTORY!", shown);
+        Assert.Contains("Goal: Pz38 destroyed: 1 | PRIMARY GOAL: DONE | SECONDARY GOAL: DONE", shown);
+        Assert.Contains("Double Star: active", game.Do("show Double Star"));
+        Assert.Equal("3100", game.Str("cmpgn01"));
+    }
+
+    [Fact]
+    public void CampaignMissionWonWithTwoShotsFailsTheSecondaryGoal()
+    {
+        using HostRun game = new HostRun(("cmpgn01", "1000"));
+        game.Do("load Campaign_Mission", "tap 0 0", "wait 3", "tap 0 -3.6");
+        ShootTankAt(game, 0, 2);
+        string shown = game.Do("wait 12", "show Victory Menu");
+        Assert.Contains("SECONDARY GOAL: FAILED", shown);
+        Assert.Contains("Simple Star: active", game.Do("show Simple Star"));
+        Assert.Equal("2100", game.Str("cmpgn01"));
+    }
+
+    [Fact]
+    public void CampaignMissionLostWhenTheTankReachesTheTrain()
+    {
+        using HostRun game = new HostRun(("cmpgn01", "1000"));
+        string shown = game.Do("load Campaign_Mission", "wait 40", "show GameOver Menu", "show Victory Menu");
+        Assert.Contains("GameOver Menu: active at (0.00, 0.00)", shown);
+        Assert.Contains("Lose: GAME OVER", shown);
+        Assert.Contains("Title: CAMPAIGN - MISSION 1", shown);
+        Assert.Contains("Victory Menu: active at (0.00, 20.00)", shown);
+        Assert.Equal("1000", game.Str("cmpgn01"));
+    }
+
+    [Fact]
+    public void Op01M01IsWonByOutlastingTheTanksTenShells()
+    {
+        using HostRun game = new HostRun();
+        Assert.Contains("GUNS JAMMED!", game.Do("load Op01M01", "tap 0 -3.6", "show Battlefield Info"));
+        Assert.Contains("Tank Ammo: 10", game.Do("show Tank Ammo"));
+        // two shells into each trap, then the rest dodged by driving from side to side
+        game.Do("tap 2 0", "wait 21", "tap -2 0", "wait 19");
+        for (int i = 0; i < 6; i++) game.Do($"tap {(i % 2 == 0 ? 2.5 : -2.5).ToString(CultureInfo.InvariantCulture)} 0", "wait 7");
+        string shown = game.Do("wait 6", "show Victory Menu", "show Hitpoints Counter");
+        Assert.Contains("Victory Menu: active at (0.00, 0.00)", shown);
+        Assert.Contains("Hitpoints: 2", shown);
+        Assert.Equal(4, game.Int("Op01M01"));
+        Assert.Equal(1, game.Int("Op01M02"));
+    }
+
+    [Fact]
+    public void TutorialPlayedThroughStoresTutorialDone()
+    {
+        using HostRun game = new HostRun();
+        game.Do("load Tutorial");
+        Assert.Contains("Tap the blinking fingerprint icon.", game.Do("show Tutorial Info"));
+        Assert.Contains("Bonus Crate", game.Do("tap 1.5 0", "wait 6", "show Tutorial Info"));
+        Assert.Contains("let's use some support", game.Do("tap -1.5 1", "wait 6", "show Tutorial Info"));
+        Assert.Contains("you placed the Tank trap", game.Do("press Traps_ico PlaceTrap", "wait 2", "show Tutorial Info"));
+        Assert.Contains("Tap the Flamethrower icon.", game.Do("press Hitpoints_Counter", "wait 1", "show Tutorial Info"));
+        Assert.Contains("Switch to Standard 75mm", game.Do("press Flamethrower_ICO", "wait 1", "show Tutorial Info"));
+        Assert.Contains("where the enemy waiting", game.Do("press Standard_Ammo", "wait 1", "show Tutorial Info"));
+        Assert.Contains("you can confirm shot", game.Do("tap 1 2", "wait 8", "show Tutorial Info"));
+        Assert.Contains("Enemy vehicle is set on fire", game.Do("tap 0 -3.6", "wait 6", "show Tutorial Info"));
+        Assert.Contains("Now try fighting alone", game.Do("wait 7", "show Tutorial Info"));
+        Assert.Equal(0, game.Int("Tutorial"));
+        // the second tank drives in and stops to fire: aim where it stands
+        Vector2 tank = Where(game, "Pz38(Clone)");
+        game.Do("wait 8");
+        tank = Where(game, "Pz38(Clone)");
+        game.Do($"tap {tank.x.ToString(CultureInfo.InvariantCulture)} {tank.y.ToString(CultureInfo.InvariantCulture)}", "wait 4", "tap 0 -3.6", "wait 12");
+        Assert.Contains("Victory Menu: active at (0.00, 0.00)", game.Do("show Victory Menu"));
+        Assert.Equal(1, game.Int("Tutorial"));
+        Assert.Contains("Scene: Main_Menu", game.Do("press Victory_Menu newGameButton Main_Menu", "scene"));
+    }
+}
