@@ -438,6 +438,7 @@ public bool tankAhead;
 					gameController.AddScore(_ImOnFireBonus);
 					stringHitText = stringHitText + "Bonus +" + _ImOnFireBonus + "pts.\n";
 				deathInFlames = true;	//FLAMES DEATH PRO DŮMEK
+				gameController.Counter("flamesdeath", 1);
 				}
 			}
 		}else{
@@ -619,8 +620,6 @@ public bool tankAhead;
 				Instantiate(greenCrateIndicator, transform.position, Quaternion.identity);	//BONUSOVÁ BEDNIČKA
 			}
 		}
-			// This count runs on every frame while deathInFlames is true, not once.
-			gameController.Counter("flamesdeath", 1);
 		}
 //FLAMESDEATH POSLEDNÍ KODÉ
 

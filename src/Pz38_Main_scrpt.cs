@@ -465,6 +465,7 @@ public class Pz38_Main_scrpt : MonoBehaviour
                         gameController.AddScore(stringScorePtn);
                         stringHitText = stringHitText + "Bonus +" + stringScorePtn + "pts.\n";
                         deathInFlames = true;
+                        gameController.Counter("flamesdeath", 1);
                     }
                 }
                 
@@ -644,8 +645,7 @@ public class Pz38_Main_scrpt : MonoBehaviour
 
         }
 
-        // A flame kill also queues a crate if none is queued yet. The counter is incremented on
-        // every frame while deathInFlames stays true.
+        // A flame kill also queues a crate if none is queued yet.
         if (deathInFlames)
         {
             tankOnMove = false;
@@ -664,7 +664,6 @@ public class Pz38_Main_scrpt : MonoBehaviour
                     Instantiate(greenCrateIndicator, transform.position, Quaternion.identity);
                 }
             }
-            gameController.Counter("flamesdeath",1);
         }
         
         // Hit texts gathered this frame are shown together as one popup, then cleared.

@@ -432,6 +432,7 @@ public class Pz3_Main_scrpt : MonoBehaviour
                         gameController.AddScore(killBonus);
                         stringHitText = stringHitText + "Bonus +" + killBonus + "pts.\n";
                         deathInFlames = true;
+                        gameController.Counter("flamesdeath", 1);
                     }
                 }
             }
@@ -602,7 +603,6 @@ public class Pz3_Main_scrpt : MonoBehaviour
         }
 
 
-        // While this is set, Counter is called every frame.
         if (deathInFlames)
         {
             tankOnMove = false;
@@ -620,7 +620,6 @@ public class Pz3_Main_scrpt : MonoBehaviour
                     Instantiate(greenCrateIndicator, transform.position, Quaternion.identity);
                 }
             }
-            gameController.Counter("flamesdeath", 1);
         }
         // All part messages from one frame go out as one floating text.
         if (stringHitText != "")

@@ -354,6 +354,7 @@ public class Pz4_Main_scrpt : MonoBehaviour {
 							gameController.AddScore(bonusPoints);
 							stringHitText += "Bonus +" + bonusPoints + "pts.\n";
 							deathInFlames = true;
+							gameController.Counter("flamesdeath", 1);
 						}
 					}
 				}
@@ -515,7 +516,6 @@ public class Pz4_Main_scrpt : MonoBehaviour {
 					Instantiate(greenCrateIndicator, transform.position,Quaternion.identity);
 				}
 			}
-			gameController.Counter("flamesdeath",1);
 		}
 
 		//Vypise stringHitText

@@ -410,6 +410,7 @@ public class SdKfz222_Main_scrpt : MonoBehaviour {
                         gameController.AddScore(extraPoints);
                         stringHitText = stringHitText + "Bonus +" + extraPoints + "pts.\n";
                         deathInFlames = true;
+                        gameController.Counter("flamesdeath", 1);
                     }
                 }
 
@@ -625,8 +626,6 @@ public class SdKfz222_Main_scrpt : MonoBehaviour {
 
 
 
-        // deathInFlames stays true, so Counter("flamesdeath") is called on every frame that
-        // follows.
         if (deathInFlames)
         {
             tankOnMove = false;
@@ -646,7 +645,6 @@ public class SdKfz222_Main_scrpt : MonoBehaviour {
                 }
 
             }
-            gameController.Counter("flamesdeath", 1);
         }
 
         // All hit texts from this frame are joined into one floating message.

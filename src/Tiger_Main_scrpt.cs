@@ -385,6 +385,7 @@ public class Tiger_Main_scrpt : MonoBehaviour
 						gameController.AddScore (bonusScore);
 						stringHitText = stringHitText + "Bonus +" + bonusScore + "pts.\n";
 						deathInFlames = true;
+						gameController.Counter("flamesdeath", 1);
 					}
 
 				}
@@ -546,8 +547,6 @@ public class Tiger_Main_scrpt : MonoBehaviour
 					Instantiate (greenCrateIndicator, transform.position, Quaternion.identity);
 				}
 			}
-			// Runs every frame once deathInFlames is set, not once.
-			gameController.Counter ("flamesdeath", 1);
 		}
 		// All hit lines of this frame go out as one floating text.
 		if (stringHitText != string.Empty) {

@@ -338,6 +338,7 @@ public class VK3001H_Main_scrpt : MonoBehaviour {
 						gameController.AddScore (pts);
 						stringHitText = stringHitText + "Bonus +" + pts + "pts.\n";
 						deathInFlames = true;
+						gameController.Counter("flamesdeath", 1);
 					}
 				}	
 			} else {
@@ -487,8 +488,6 @@ public class VK3001H_Main_scrpt : MonoBehaviour {
 					Instantiate (greenCrateIndicator, transform.position, Quaternion.identity);
 				}
 			}
-			// This count is sent every frame for as long as deathInFlames stays true, not once.
-			gameController.Counter("flamesdeath", 1);
 		}
 
 		// Text from all the parts hit this frame is shown as one popup.
