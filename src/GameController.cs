@@ -64,6 +64,7 @@ public class GameController : MonoBehaviour {
 	public DogtagIco_Signal_scrpt dogtagSignal;
 	public GameObject supportCrate;
 	public GameObject heBarrage;
+	public GameObject mine;
 	public Battle_Medals_manager medalsManager;
 	bool hudReady;
 
@@ -311,14 +312,14 @@ public class GameController : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// A support crate picked by the crosshair: refills one support button, or calls an HE
-	/// barrage on the circle.
+	/// A support crate picked by the crosshair: refills one support button, calls an HE
+	/// barrage on the circle, or drops a mine where the crate lay.
 	/// </summary>
 	public void ChooseSupport (Vector3 position) {
 		supportCratesIG++;
 		CheckIncMedals("scrate", 1);
 		CheckMedals();
-		int roll = Random.Range(1, 5);
+		int roll = Random.Range(1, 6);
 		if (roll == 1) {
 			Refill(airstrikeButton);
 			airstrikeSignal.run = true;
@@ -339,6 +340,10 @@ public class GameController : MonoBehaviour {
 			heSignal.run = true;
 			CheckIncMedals("hesupport", 1);
 			BattlefieldInfoManager.Instance.CreateBonusText("HE Barrage!", position);
+		}
+		if (roll == 5) {
+			Instantiate(mine, position, Quaternion.identity);
+			BattlefieldInfoManager.Instance.CreateBonusText("Mine dropped!", position);
 		}
 	}
 

@@ -338,5 +338,6 @@ public static class Battle
         g.scoreText = score; g.hitpointsText = hpText; g.dogtagsText = dogtags;
         g.pauseMenu = pauseMenu; g.gameOverMenu = goMenu;
         g.icons = ammoIcons;
+        BattleSupport.Build(k);
     }
 }
