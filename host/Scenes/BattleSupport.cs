@@ -7,7 +7,7 @@ using static Build;
 
 static class BattleSupport
 {
-    public static void Build(Battle.Kit k)
+    public static void Build(BattleScene.Kit k)
     {
         GameController g = GameObject.Find("Game Controller").GetComponent<GameController>();
         GameObject rank = GameObject.Find("RankClass");
@@ -25,7 +25,7 @@ static class BattleSupport
 
     /// <summary>The vehicles' crates spin and their indicators drift; rare crates count on "Ingame RCrates";
     /// a paid support call drops a support crate.</summary>
-    static void Crates(Battle.Kit k, GameController g, GameObject hud)
+    static void Crates(BattleScene.Kit k, GameController g, GameObject hud)
     {
         k.greenCrate.AddComponent<green_crate_bonus>();
         k.redCrate.AddComponent<green_crate_bonus>();
@@ -57,7 +57,7 @@ static class BattleSupport
 
     /// <summary>The support panel: airstrike, repair and trap buttons with their costs, the HE and Dogtag icons,
     /// the icons' signals, the out-of-Dogtags warning, the HE barrage and the mine a support crate can give.</summary>
-    static void Support(Battle.Kit k, GameController g, GameObject hud, GameObject rank)
+    static void Support(BattleScene.Kit k, GameController g, GameObject hud, GameObject rank)
     {
         GameObject panel = GameObject.Find("Support Calls");
         GameObject warning = Obj("No Dogtags", hud, null, 0, 20);
@@ -144,7 +144,7 @@ static class BattleSupport
     static void Set(object target, string field, object value) => target.GetType().GetField(field).SetValue(target, value);
 
     /// <summary>The dressing that the "battle" pref picks: railroad, ground, effects and the generic areas.</summary>
-    static void Battlefield(Battle.Kit k)
+    static void Battlefield(BattleScene.Kit k)
     {
         Railroad rail = GameObject.Find("Railroad").AddComponent<Railroad>();
         Battleground_Rotation ground = Obj("Battleground", null, null, 0, 1).AddComponent<Battleground_Rotation>();
@@ -186,14 +186,14 @@ static class BattleSupport
     /// <summary>Two buildings at the field's edges, each of four parts tagged "building" that shells destroy.
     /// They lie just beyond the crosshair's reach, and the tap zone that covers them is tagged "InFronT", which
     /// the buildings ignore: the stand-in sends triggers between any two colliders, Unity not between static ones.</summary>
-    static void Buildings(Battle.Kit k)
+    static void Buildings(BattleScene.Kit k)
     {
         GameObject.Find("DropzoneR").tag = "InFronT";
         Building("Building 1", -2.85f, -1f, k);
         Building("Building 2", 2.85f, 1.5f, k);
     }
 
-    static void Building(string name, float x, float y, Battle.Kit k)
+    static void Building(string name, float x, float y, BattleScene.Kit k)
     {
         GameObject building = Obj(name, null, null, x, y);
         Enviromanager_01 em = building.AddComponent<Enviromanager_01>();
