@@ -315,5 +315,6 @@ static class BattleScene
         g.scoreText = score; g.hitpointsText = hpText; g.dogtagsText = dogtags;
         g.pauseMenu = pauseMenu; g.gameOverMenu = goMenu;
         g.icons = ammoIcons;
+        BattleSupport.Build(k);
     }
 }
