@@ -97,6 +97,8 @@ public class MissionTests
     [Fact]
     public void TutorialPlayedThroughStoresTutorialDone()
     {
+        // a new run of the program starts with the gun panel closed; an earlier test may have left it open
+        firepower_changer.firepowerIcons = false;
         using HostRun game = new HostRun();
         game.Do("load Tutorial");
         Assert.Contains("Tap the blinking fingerprint icon.", game.Do("show Tutorial Info"));

@@ -27,29 +27,29 @@ static class TutorialScene
         fc.ammo_AP_counter.GetComponent<Button>().onClick.AddListener(fc.ArmorPiercing);
         fc.ammo_FT_counter.GetComponent<Button>().onClick.AddListener(fc.Flamethrower);
 
-        // the trap call: one trap of four hedgehogs (step 3 waits for four "Trap" objects)
+        // the trap call; the tutorial's trap is four hedgehogs (step 3 waits for four "Trap" objects)
         GameObject traps = GameObject.Find("Traps_ico");
         if (traps == null)
         {
             traps = global::Build.Obj("Traps_ico", fc.supportCalls, null, -1, -4.6f);
             traps.AddComponent<Image>();
             traps.AddComponent<Button>();
-            TrapsButtonScript tb = traps.AddComponent<TrapsButtonScript>();
-            tb.rankClass = GameObject.Find("RankClass");
-            tb.costText = global::Build.Text("Cost", traps);
-            tb.minusDogtag = global::Build.Obj("-DT", traps);
-            tb.noDogtags = global::Build.Obj("No Dogtags", hud);
-            tb.noDogtags.AddComponent<OutOfDogtags_scrpt>();
-            GameObject trap = global::Build.Prefab("Tank Trap");
-            foreach (Vector2 at in new[] { new Vector2(-0.25f, 0), new Vector2(0.25f, 0), new Vector2(0, 0.25f), new Vector2(0, -0.25f) })
-            {
-                GameObject hedgehog = global::Build.Obj("Hedgehog", trap, "Trap", at.x, at.y);
-                global::Build.Box(hedgehog, 0.2f, 0.2f).enabled = false;
-                TankTrapScript ts = hedgehog.AddComponent<TankTrapScript>();
-                ts.destructionSparks = ts.dustCloud = k.effect;
-            }
-            tb.trapObject = trap;
+            TrapsButtonScript made = traps.AddComponent<TrapsButtonScript>();
+            made.rankClass = GameObject.Find("RankClass");
+            made.costText = global::Build.Text("Cost", traps);
+            made.minusDogtag = global::Build.Obj("-DT", traps);
+            made.noDogtags = global::Build.Obj("No Dogtags", hud);
+            made.noDogtags.AddComponent<OutOfDogtags_scrpt>();
         }
+        GameObject trap = global::Build.Prefab("Tank Trap");
+        foreach (Vector2 at in new[] { new Vector2(-0.25f, 0), new Vector2(0.25f, 0), new Vector2(0, 0.25f), new Vector2(0, -0.25f) })
+        {
+            GameObject hedgehog = global::Build.Obj("Hedgehog", trap, "Trap", at.x, at.y);
+            global::Build.Box(hedgehog, 0.2f, 0.2f).enabled = false;
+            TankTrapScript ts = hedgehog.AddComponent<TankTrapScript>();
+            ts.destructionSparks = ts.dustCloud = k.effect;
+        }
+        traps.GetComponent<TrapsButtonScript>().trapObject = trap;
         traps.GetComponent<Button>().interactable = false;
         if (g.supportCrate == null) g.supportCrate = global::Build.Prefab("Support Crate");
 
