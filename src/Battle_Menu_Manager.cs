@@ -16,6 +16,7 @@ public class Battle_Menu_Manager : MonoBehaviour {
     public GameObject lockedButton04;
     public GameObject battleButton05;
     public GameObject lockedButton05;
+    public scene_loader loader;
 
     void Start() {
 		// Battle 2 needs a value of at least 2 on this mission key; a value of exactly 1 does not
@@ -33,5 +34,14 @@ public class Battle_Menu_Manager : MonoBehaviour {
 			lockedButton04.SetActive(false);
         }
 
+    }
+
+    /// <summary>
+    /// The handler of every battle button: stores its battlefield, 0 to 4, in "battle", which the
+    /// battle scene reads to dress the battlefield, and loads the battle.
+    /// </summary>
+    public void StartBattle(int battle) {
+        PlayerPrefs.SetInt("battle", battle);
+        loader.LoadScene("WavesOT_Mission");
     }
 }
