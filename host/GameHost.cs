@@ -107,7 +107,7 @@ public class GameHost
     /// <summary>A UI button: calls that public method of a script on the active object, as the scene's button would.</summary>
     void Press(string objectName, string method, string arg)
     {
-        GameObject go = GameObject.Find(objectName) ?? GameObject.Find(objectName.Replace('_', ' '));
+        GameObject go = GameObject.Find(objectName) ?? AllObjects().FirstOrDefault(g => g.activeInHierarchy && g.name.Replace(' ', '_') == objectName);
         if (go == null) { output.WriteLine("No active object: " + objectName); return; }
         Button button = go.GetComponent<Button>();
         if (button != null && !button.interactable) { output.WriteLine(go.name + " is not interactable"); return; }
@@ -146,6 +146,8 @@ public class GameHost
         output.WriteLine($"{go.name}: {(go.activeInHierarchy ? "active" : "inactive")} at ({p.x.ToString("0.00", CultureInfo.InvariantCulture)}, {p.y.ToString("0.00", CultureInfo.InvariantCulture)})");
         foreach (Text t in go.GetComponentsInChildren<Text>(true))
             output.WriteLine($"  {t.name}{(t.gameObject.activeInHierarchy ? "" : " (inactive)")}: {t.text.Replace("\n", " | ")}");
+        foreach (Image i in go.GetComponentsInChildren<Image>(true))
+            if (i.sprite != null) output.WriteLine($"  {i.name} (image{(i.gameObject.activeInHierarchy ? "" : ", inactive")}): {i.sprite.name}");
     }
 
     void Prefs(string[] a)
@@ -153,7 +155,9 @@ public class GameHost
         if (a.Length >= 3)
         {
             string value = string.Join(" ", a.Skip(2));
-            if (int.TryParse(value, out int i)) PlayerPrefs.SetInt(a[1], i); else PlayerPrefs.SetString(a[1], value);
+            // a quoted value is a string, even when it is digits (the medal and campaign strings)
+            if (value.Length > 1 && value[0] == '"' && value[value.Length - 1] == '"') PlayerPrefs.SetString(a[1], value.Substring(1, value.Length - 2));
+            else if (int.TryParse(value, out int i)) PlayerPrefs.SetInt(a[1], i); else PlayerPrefs.SetString(a[1], value);
             return;
         }
         foreach (KeyValuePair<string, string> kv in PlayerPrefs.All()) output.WriteLine(kv.Key + " = " + kv.Value);

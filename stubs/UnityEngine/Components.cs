@@ -31,6 +31,8 @@ namespace UnityEngine
 
         public bool OverlapPoint(Vector2 point)
         {
+            // a disabled collider (or one on an inactive object) is not in the physics world
+            if (!enabled || !gameObject.activeInHierarchy) return false;
             Refresh();
             Vector2 l = Local(point);
             return radius > 0 ? l.magnitude <= radius : Math.Abs(l.x) <= half.x && Math.Abs(l.y) <= half.y;
