@@ -38,10 +38,53 @@ public class MissionTests
         game.Do("tap 0 -3.6");
     }
 
+    static readonly string[] Families = { "Pz38", "Pz3", "Pz4", "Tiger", "VK3001H", "Panther", "SdKfz222" };
+
+    static string F(float v) => v.ToString("0.00", CultureInfo.InvariantCulture);
+
+    /// <summary>Plays the gunner, as a player watching the field: aims the circle at the lowest vehicle and fires
+    /// from the rails once the cross is on it, until the victory or the game-over menu shows.</summary>
+    static string Gunner(HostRun game, float seconds)
+    {
+        List<(Vector2 at, float until)> shotAt = new List<(Vector2, float)>();
+        float lastShot = -10, end = Time.time + seconds;
+        Vector2 aimed = new Vector2(99, 99);
+        while (Time.time < end)
+        {
+            string menus = game.Do("show Victory Menu", "show GameOver Menu");
+            if (menus.Contains("(0.00, 0.00)")) return menus;
+            shotAt.RemoveAll(s => s.until < Time.time);
+            Vector2? target = null;
+            foreach (string family in Families)
+            {
+                Match m = Regex.Match(game.Do("show " + family + "(Clone)"), @"at \((-?[\d.]+), (-?[\d.]+)\)");
+                if (!m.Success) continue;
+                Vector2 at = new Vector2(float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture), float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture));
+                // a vehicle hit a moment ago burns where it stands
+                if (at.y > -2.6f && at.y < 5.5f && !shotAt.Exists(s => (s.at - at).magnitude < 0.3f) && (target == null || at.y < target.Value.y)) target = at;
+            }
+            if (target != null)
+            {
+                Vector2 t = target.Value, aim = new Vector2(t.x, Mathf.Max(t.y - 0.1f, -2.5f));
+                if ((aim - aimed).magnitude > 0.15f) { game.Do($"tap {F(aim.x)} {F(aim.y)}"); aimed = aim; }
+                Vector2 cross = Where(game, "across_kriz");
+                if (Mathf.Abs(cross.x - t.x) < 0.12f && cross.y - t.y > -0.3f && cross.y - t.y < 0.05f && Time.time > lastShot + 3.1f)
+                {
+                    game.Do("tap 0 -3.6");
+                    lastShot = Time.time;
+                    shotAt.Add((t, Time.time + 10));
+                }
+            }
+            game.Do("wait 0.1");
+        }
+        return "";
+    }
+
     [Fact]
     public void CampaignMissionWonWithOneShotGivesTwoStarsAndOpensTheNextMission()
     {
-        using HostRun game = new HostRun(("cmpgn01", "1000"));
+        using HostRun game = new HostRun();
+        Assert.Equal("10000", game.Str("cmpgn01"));
         game.Do("load Campaign_Mission");
         Assert.Contains("Goal: Pz38 destroyed: 0", game.Do("key escape", "show Pause Menu"));
         game.Do("press Pause_Menu Unpause");
@@ -51,31 +94,31 @@ public class MissionTests
         Assert.Contains("Victory: VICTORY!", shown);
         Assert.Contains("Goal: Pz38 destroyed: 1 | PRIMARY GOAL: DONE | SECONDARY GOAL: DONE", shown);
         Assert.Contains("Double Star: active", game.Do("show Double Star"));
-        Assert.Equal("3100", game.Str("cmpgn01"));
+        Assert.Equal("31000", game.Str("cmpgn01"));
     }
 
     [Fact]
     public void CampaignMissionWonWithTwoShotsFailsTheSecondaryGoal()
     {
-        using HostRun game = new HostRun(("cmpgn01", "1000"));
+        using HostRun game = new HostRun();
         game.Do("load Campaign_Mission", "tap 0 0", "wait 3", "tap 0 -3.6");
         ShootTankAt(game, 0, 2);
         string shown = game.Do("wait 12", "show Victory Menu");
         Assert.Contains("SECONDARY GOAL: FAILED", shown);
         Assert.Contains("Simple Star: active", game.Do("show Simple Star"));
-        Assert.Equal("2100", game.Str("cmpgn01"));
+        Assert.Equal("21000", game.Str("cmpgn01"));
     }
 
     [Fact]
     public void CampaignMissionLostWhenTheTankReachesTheTrain()
     {
-        using HostRun game = new HostRun(("cmpgn01", "1000"));
+        using HostRun game = new HostRun();
         string shown = game.Do("load Campaign_Mission", "wait 40", "show GameOver Menu", "show Victory Menu");
         Assert.Contains("GameOver Menu: active at (0.00, 0.00)", shown);
         Assert.Contains("Lose: GAME OVER", shown);
         Assert.Contains("Title: CAMPAIGN - MISSION 1", shown);
         Assert.Contains("Victory Menu: active at (0.00, 20.00)", shown);
-        Assert.Equal("1000", game.Str("cmpgn01"));
+        Assert.Equal("10000", game.Str("cmpgn01"));
     }
 
     [Fact]
@@ -120,5 +163,34 @@ public class MissionTests
         Assert.Contains("Victory Menu: active at (0.00, 0.00)", game.Do("show Victory Menu"));
         Assert.Equal(1, game.Int("Tutorial"));
         Assert.Contains("Scene: Main_Menu", game.Do("press Victory_Menu newGameButton Main_Menu", "scene"));
+    }
+
+    [Fact]
+    public void Op01M03FromTheMissionsMenuIsWonByDestroyingAPlatoonAndItsGradeShowsOnTheMenu()
+    {
+        using HostRun game = new HostRun(("Op01M02", 3), ("Op01M03", 1));
+        game.Do("press MainMenuManager ChangeMenu missions", "press Op01M03_Button");
+        Assert.Contains("Scene: Op01M03", game.Do("scene"));
+        Assert.Contains("Goal: Destroy a platoon of tanks.", game.Do("show Pause Menu"));
+        Assert.Contains("Victory Menu: active at (0.00, 0.00)", Gunner(game, 300));
+        // no HE stops for the perfect grade: average if the train took no hit, else poor
+        bool undamaged = game.Do("show Hitpoints Counter").Contains("Hitpoints: 2");
+        Assert.Equal(undamaged ? 3 : 2, game.Int("Op01M03"));
+        Assert.Equal(1, game.Int("Op01M04"));
+        string menu = game.Do("press Victory_Menu newGameButton Secret_Operations_Menu", "wait 0.1", "show missions");
+        Assert.Contains(undamaged ? "Op01M03_Average (image):" : "Op01M03_Poor (image):", menu);
+        Assert.Contains("Op01M04_Unlocked (image):", menu);
+    }
+
+    [Fact]
+    public void AMissionIsLostWhenTheTrainIsDestroyed()
+    {
+        using HostRun game = new HostRun(("Op01M03", 1));
+        string shown = game.Do("load Op01M03", "wait 60", "show GameOver Menu", "show Victory Menu");
+        Assert.Contains("GameOver Menu: active at (0.00, 0.00)", shown);
+        Assert.Contains("Failure Text: FAILURE", shown);
+        Assert.Contains("Victory Menu: active at (0.00, 20.00)", shown);
+        Assert.Equal(1, game.Int("Op01M03"));
+        Assert.Equal(0, game.Int("Op01M04"));
     }
 }
