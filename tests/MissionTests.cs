@@ -193,4 +193,67 @@ public class MissionTests
         Assert.Equal(1, game.Int("Op01M03"));
         Assert.Equal(0, game.Int("Op01M04"));
     }
+
+    // ---- the mission rules, through the calls that the game's scripts make on the Game Controller ----
+
+    static GameController Controller() => GameObject.Find("Game Controller").GetComponent<GameController>();
+
+    static bool Won(HostRun game) => game.Do("wait 0.1", "show Victory Menu").Contains("Victory Menu: active at (0.00, 0.00)");
+
+    [Theory]
+    [InlineData("Op01M04", "Pz38", "Airstrike", "Pz38ammorackAirstrike", 10)]
+    [InlineData("Op01M05", "Pz3", "mine", "Pz3hullmine", 2)]
+    [InlineData("Op01M08", "Pz4", "DetCol", "Pz4ammorackDetCol", 10)]
+    [InlineData("Op01M10", "Pz38", "AP20", "Pz38hullAP20", 4)]
+    [InlineData("Op01M12", "Tiger", "DetCol", "TigermotorDetCol", 10)]
+    public void AMissionIsWonByTheKillThatMeetsItsGoalAndNotByOthers(string mission, string vehicle, string by, string cause, int needed)
+    {
+        using HostRun game = new HostRun((mission, 1));
+        game.Do("load " + mission);
+        GameController g = Controller();
+        if (mission != "Op01M10")
+        {
+            // plain gun kills of other parts and vehicles do not count
+            for (int i = 0; i < needed; i++) g.TanksDestroyed("Panther", "DetCol", new List<string> { "PantherhullDetCol" });
+            Assert.False(Won(game));
+        }
+        for (int i = 1; i < needed; i++) g.TanksDestroyed(vehicle, by, new List<string> { cause });
+        Assert.False(Won(game));
+        g.TanksDestroyed(vehicle, by, new List<string> { cause });
+        Assert.True(Won(game));
+        Assert.InRange(game.Int(mission), 2, 4);
+        Assert.Equal(1, game.Int("Op01M" + (int.Parse(mission.Substring(5)) + 1).ToString("00")));
+    }
+
+    [Theory]
+    [InlineData(5, false, 4)]
+    [InlineData(5, true, 3)]
+    [InlineData(4, false, 2)]
+    public void Op01M04IsGradedBySupportCratesAndDamage(int crates, bool hit, int grade)
+    {
+        using HostRun game = new HostRun(("Op01M04", 1));
+        game.Do("load Op01M04", "wait 0.1");
+        GameController g = Controller();
+        for (int i = 0; i < crates; i++) g.ChooseSupport(new Vector3(0, 1, 0));
+        if (hit) g.UpdateHitpoints(--GameObject.Find("Armored Train").GetComponent<Train_Move_sc>().hitpoints);
+        for (int i = 0; i < 10; i++) g.TanksDestroyed("Pz38", "Airstrike", new List<string> { "Pz38ammorackAirstrike" });
+        Assert.True(Won(game));
+        Assert.Equal(grade, game.Int("Op01M04"));
+    }
+
+    [Fact]
+    public void Op01M01IsAverageWhileATankTrapStandsAndAGradeIsNeverLowered()
+    {
+        using HostRun game = new HostRun(("Op01M01", 1), ("Op01M02", 3));
+        game.Do("load Op01M01", "wait 0.1");
+        Controller().MissionVictory("Op01M01");
+        Assert.True(Won(game));
+        Assert.Equal(3, game.Int("Op01M01"));
+        Assert.Equal(3, game.Int("Op01M02"));
+        game.Do("load Op01M01", "wait 0.1");
+        Controller().UpdateHitpoints(--GameObject.Find("Armored Train").GetComponent<Train_Move_sc>().hitpoints);
+        Controller().MissionVictory("Op01M01");
+        Assert.True(Won(game));
+        Assert.Equal(3, game.Int("Op01M01"));
+    }
 }
