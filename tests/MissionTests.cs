@@ -85,7 +85,7 @@ public class MissionTests
     {
         using HostRun game = new HostRun();
         Assert.Equal("10000", game.Str("cmpgn01"));
-        game.Do("load Campaign_Mission");
+        Assert.Contains("Scene: Campaign_Mission", game.Do("press MainMenuManager ChangeMenu campaign", "press Campaign_Mission_1", "scene"));
         Assert.Contains("Goal: Pz38 destroyed: 0", game.Do("key escape", "show Pause Menu"));
         game.Do("press Pause_Menu Unpause");
         ShootTankAt(game, 0, 2);
@@ -95,6 +95,9 @@ public class MissionTests
         Assert.Contains("Goal: Pz38 destroyed: 1 | PRIMARY GOAL: DONE | SECONDARY GOAL: DONE", shown);
         Assert.Contains("Double Star: active", game.Do("show Double Star"));
         Assert.Equal("31000", game.Str("cmpgn01"));
+        string map = game.Do("press Victory_Menu newGameButton Campaign", "wait 0.1", "show campaign");
+        Assert.Contains("Double Star(Clone) (image)", map);
+        Assert.Contains("Pin(Clone) (image)", map);
     }
 
     [Fact]
