@@ -159,9 +159,8 @@ public class MissionTests
         Assert.Contains("Now try fighting alone", game.Do("wait 7", "show Tutorial Info"));
         Assert.Equal(0, game.Int("Tutorial"));
         // the second tank drives in and stops to fire: aim where it stands
-        Vector2 tank = Where(game, "Pz38(Clone)");
         game.Do("wait 8");
-        tank = Where(game, "Pz38(Clone)");
+        Vector2 tank = Where(game, "Pz38(Clone)");
         game.Do($"tap {tank.x.ToString(CultureInfo.InvariantCulture)} {tank.y.ToString(CultureInfo.InvariantCulture)}", "wait 4", "tap 0 -3.6", "wait 12");
         Assert.Contains("Victory Menu: active at (0.00, 0.00)", game.Do("show Victory Menu"));
         Assert.Equal(1, game.Int("Tutorial"));
