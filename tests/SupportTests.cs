@@ -259,6 +259,8 @@ public class SupportTests
                 Assert.Contains(gain.Sum(), new[] { times, 2 * times, 10 * times });
             }
         Assert.Equal(18, Controller.bonusCratesIG);
+        game.Do("wait 0.1");
+        Assert.Contains("Dogtag Signal#0", AudioSource.Played);
 
         GameObject green = GameObject.FindWithTag("tankconstructor").GetComponent<Create_tank_sc>().tank01.GetComponent<Pz38_Main_scrpt>().greenCrate;
         GameObject shot = Object.Instantiate(green, new Vector3(1.5f, 1.5f, 0), Quaternion.identity);
@@ -309,6 +311,8 @@ public class SupportTests
         }
         Assert.True(barrage && mine);
         Assert.Equal(40, Controller.supportCratesIG);
+        game.Do("wait 0.1");
+        Assert.Subset(AudioSource.Played.ToHashSet(), new[] { "Airstrike Signal#0", "HP Signal#0", "Trap Signal#0", "HE Signal#0" }.ToHashSet());
         foreach (string b in buttons)
         {
             Assert.True(GameObject.Find(b).GetComponent<UnityEngine.UI.Button>().interactable);

@@ -1,6 +1,5 @@
 // The WavesOT_Mission scene, second part: crates, support calls, battlefield dressing, buildings, pause menu and
 // medals. Called by the battle builder once its train, HUD, guns and Game Controller exist; finds them by name.
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using static Build;
@@ -62,7 +61,7 @@ static class BattleSupport
         GameObject panel = GameObject.Find("Support Calls");
         GameObject warning = Obj("No Dogtags", hud, null, 0, 20);
         warning.AddComponent<OutOfDogtags_scrpt>();
-        Text(("Warning"), warning).text = "NOT ENOUGH DOGTAGS!";
+        Text("Warning", warning).text = "NOT ENOUGH DOGTAGS!";
 
         GameObject blast = Obj("AirstrikeBlast", null, "Airstrike");
         Circle(blast, 0.3f);
