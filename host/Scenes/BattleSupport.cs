@@ -242,8 +242,8 @@ static class BattleSupport
     static GameObject Medal(string name, GameObject holder)
     {
         GameObject medal = Hidden(name, holder, null, 0, 1);
-        Text("Title", medal);
-        Text("Description", medal);
+        Text(name + " Title", medal);
+        Text(name + " Description", medal);
         return medal;
     }
 }
