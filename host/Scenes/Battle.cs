@@ -19,7 +19,8 @@ static class BattleScene
 
     static Component Add(GameObject go, string type) => go.AddComponent(Game.GetType(type, true));
 
-    static void Set(object target, string field, object value) => target.GetType().GetField(field).SetValue(target, value);
+    // a field the family's script has (the families differ in what their Main holds)
+    static void Set(object target, string field, object value) => target.GetType().GetField(field)?.SetValue(target, value);
 
     static BoxCollider2D Box(GameObject go, float w, float h) => global::Build.Box(go, w, h);
 
@@ -114,7 +115,7 @@ static class BattleScene
         if (!blitz)
         {
             foreach (string f in new[] { "detonationAirstrike", "locIndikator", "greenCrateIndicator", "redCrateIndicator" })
-                if (main.GetType().GetField(f) != null) Set(main, f, k.effect);
+                Set(main, f, k.effect);
             Set(main, "greenCrate", k.greenCrate);
             Set(main, "redCrate", k.redCrate);
             Set(main, "wreck", k.wreck);
@@ -162,8 +163,7 @@ static class BattleScene
         GameObject zone = Obj(part, root.transform, x, y, tag);
         Box(zone, w, h);
         Component z = Add(zone, family + "_" + part + "_scrpt");
-        foreach (string f in new[] { "Smoke", "Fire", "aPHit" })
-            if (z.GetType().GetField(f) != null) Set(z, f, k.effect);
+        foreach (string f in new[] { "Smoke", "Fire", "aPHit" }) Set(z, f, k.effect);
     }
 
     /// <summary>The battle: the train on the railroad, the crosshair, the guns, the spawner and the HUD.</summary>
