@@ -52,7 +52,7 @@ public class GameController : MonoBehaviour {
 	public GameObject victoryMenu;
 	Vector3 pauseMenuPosition;
 	// HUD buttons switched by SetIconsActive / SetIconsInactive.
-	public Button[] icons;
+	public Button[] icons = new Button[0];
 	// Support buttons that a support crate refills.
 	public Button airstrikeButton;
 	public Button repairButton;

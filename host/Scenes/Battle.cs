@@ -1,6 +1,5 @@
 // The WavesOT_Mission scene (a battle) and the prefabs of the enemy vehicle families, built in code.
 // Only what the scripts read is wired: names, tags, colliders, public fields; art and sound fields get placeholders.
-using System;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -32,14 +31,6 @@ static class BattleScene
 
     static void Sounds(GameObject go, int n) => global::Build.Sounds(go, n);
 
-    /// <summary>Effects that destroy themselves, for the fields that only show something.</summary>
-    static GameObject Effect(string name, float life = 0.6f)
-    {
-        GameObject go = Obj(name);
-        if (life > 0) go.AddComponent<Short_Particle_kill_sc>();
-        return Prefab(go);
-    }
-
     /// <summary>The shared prefabs of a battle: blasts, shells, crates, wreck.</summary>
     public class Kit
     {
@@ -49,7 +40,10 @@ static class BattleScene
     public static Kit MakeKit()
     {
         Kit k = new Kit();
-        k.effect = Effect("Effect");
+        // an effect (smoke, fire, flash, dust, sparks...) that goes after 0.6 s
+        k.effect = Obj("Effect");
+        k.effect.AddComponent<Short_Particle_kill_sc>();
+        Prefab(k.effect);
         // a blast of the player's shells: a small "DetCol" collider that the hit zones read
         GameObject det = Obj("Detonation");
         det.AddComponent<detonation_particle_kill>();
@@ -170,6 +164,7 @@ static class BattleScene
     public static void Build()
     {
         Kit k = MakeKit();
+        GameObject.Find("Main Camera").AddComponent<Camera_sc>();
         GameObject rank = Obj("RankClass");
         rank.AddComponent<RankClass>();
 
