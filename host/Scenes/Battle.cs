@@ -310,5 +310,15 @@ static class BattleScene
         g.scoreText = score; g.hitpointsText = hpText; g.dogtagsText = dogtags;
         g.pauseMenu = pauseMenu; g.gameOverMenu = goMenu;
         g.icons = ammoIcons;
+        // what a crate picked up by the cross reaches: the Dogtag icon's pop and the rare-crate counter
+        Obj("DogtagIco", hud.transform, 2.5f, 4.8f);
+        GameObject dogtagSignal = Obj("Dogtag Signal", hud.transform, 2.5f, 4.8f);
+        dogtagSignal.AddComponent<AudioSource>();
+        g.dogtagSignal = dogtagSignal.AddComponent<DogtagIco_Signal_scrpt>();
+        Ingame_RCrates rc = Obj("Ingame RCrates", hud.transform, 3.5f, 4.8f).AddComponent<Ingame_RCrates>();
+        rc.cratesText = Label("Rare Crates", rc.transform);
+        rc.crateSignal = Obj("Crate Signal", rc.transform);
+        rc.crateSignal.AddComponent<SpriteRenderer>();
+        rc.crateSignal.AddComponent<Crate_Signal>();
     }
 }
