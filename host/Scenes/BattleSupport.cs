@@ -15,16 +15,15 @@ static class BattleSupport
         // the buildings play sound 22
         while (soundsFX.GetComponents<AudioSource>().Length < 23) soundsFX.AddComponent<AudioSource>();
 
-        Crates(k, g, hud);
+        Crates(k, g);
         Support(k, g, hud, rank);
         Battlefield(k);
         Buildings(k);
         Medals(g);
     }
 
-    /// <summary>The vehicles' crates spin and their indicators drift; rare crates count on "Ingame RCrates";
-    /// a paid support call drops a support crate.</summary>
-    static void Crates(BattleScene.Kit k, GameController g, GameObject hud)
+    /// <summary>The vehicles' crates spin and their indicators drift; a paid support call drops a support crate.</summary>
+    static void Crates(BattleScene.Kit k, GameController g)
     {
         k.greenCrate.AddComponent<green_crate_bonus>();
         k.redCrate.AddComponent<green_crate_bonus>();
@@ -40,13 +39,8 @@ static class BattleSupport
                 main.GetType().GetField("redCrateIndicator")?.SetValue(main, red);
             }
 
-        GameObject rcrates = Obj("Ingame RCrates", hud, null, 3, 4.8f);
-        Ingame_RCrates ir = rcrates.AddComponent<Ingame_RCrates>();
-        ir.cratesText = Text("Rare Crates", rcrates);
-        ir.crateSignal = Obj("Crate Signal", rcrates, null, 3, 4.8f);
-        ir.crateSignal.transform.localScale = new Vector3(1.5f, 1.5f, 1);
-        ir.crateSignal.AddComponent<SpriteRenderer>();
-        ir.crateSignal.AddComponent<Crate_Signal>();
+        // the rare-crate icon pulses only from a scale above 1
+        GameObject.Find("Crate Signal").transform.localScale = new Vector3(1.5f, 1.5f, 1);
 
         GameObject support = Prefab("SupportCrate");
         Circle(support, 0.2f);
@@ -54,7 +48,7 @@ static class BattleSupport
         g.supportCrate = support;
     }
 
-    /// <summary>The support panel: airstrike, repair and trap buttons with their costs, the HE and Dogtag icons,
+    /// <summary>The support panel: airstrike, repair and trap buttons with their costs, the HE icon,
     /// the icons' signals, the out-of-Dogtags warning, the HE barrage and the mine a support crate can give.</summary>
     static void Support(BattleScene.Kit k, GameController g, GameObject hud, GameObject rank)
     {
@@ -87,13 +81,11 @@ static class BattleSupport
         traps.trapObject = trap;
         g.trapsButton = traps.GetComponent<Button>();
         Obj("HE_ico", panel, null, 1.5f, -4.6f);
-        Obj("DogtagIco", hud, null, 2.4f, 4.8f);
 
         g.airstrikeSignal = Signal<AirstrikeIco_Signal_scrpt>("Airstrike Signal", hud, -1.5f, -4.6f);
         g.hpSignal = Signal<HPIco_Signal_scrpt>("HP Signal", hud, -0.5f, -4.6f);
         g.trapSignal = Signal<TrapIco_Signal_scrpt>("Trap Signal", hud, 0.5f, -4.6f);
         g.heSignal = Signal<HEIco_Signal_scrpt>("HE Signal", hud, 1.5f, -4.6f);
-        g.dogtagSignal = Signal<DogtagIco_Signal_scrpt>("Dogtag Signal", hud, 2.4f, 4.8f);
 
         GameObject heBlast = Obj("HEBarrageBlast", null, "HEShell");
         Circle(heBlast, 0.3f);
