@@ -120,7 +120,7 @@ static class MainMenuScene
         reward.rewardEffect = Obj("Reward Effect", main);
         reward.dustEffect = Prefab("Reward Dust");
         reward.soundsFXObject = soundsFX;
-        reward.crateButtonReward = Button("Crate Reward Button", main, reward.GetCrateReward).gameObject;
+        reward.crateButtonReward = Button("Crate Reward Button", main, reward.GetCrateReward, false).gameObject;
         reward.rewardProgressBar = Obj("Reward Progress", main).AddComponent<Image>().gameObject;
         reward.systemTools = systemTools;
 
