@@ -80,7 +80,8 @@ public class GameHost
 
     void Swipe(float x1, float y1, float x2, float y2)
     {
-        const int steps = 10;
+        // 0.6 s with the finger down: the player tank drives only on moves that come 0.3 s after the touch began
+        const int steps = 30;
         Vector3 from = Screen(x1, y1), to = Screen(x2, y2), last = from;
         Input.PressMouse(from);
         Input.SetTouches(new Touch { position = from, phase = TouchPhase.Began });

@@ -7,6 +7,7 @@ static class Scenes
     public static void Register()
     {
         Add("Main_Menu", MainMenuScene.Build);
+        Add("PlayerTank_Prototype", PlayerTankScene.Build);
     }
 
     /// <summary>Every scene gets the orthographic main camera first.</summary>
