@@ -42,4 +42,13 @@ public class PlayerTankTests
         Assert.Equal(1, GameObject.Find("Game Controller").GetComponent<GameController>().tanksDestroyed);
         Assert.Contains("Scene: Main_Menu", game.Do("key escape", "scene"));
     }
+
+    [Fact]
+    public void AHoldOnTheTankOrATapInOp01M01FiresNothing()
+    {
+        using HostRun game = new HostRun();
+        Assert.Contains("No object: Shell(Clone)", game.Do("load PlayerTank_Prototype", "swipe 0 -3.58 0 -3.58", "show Shell(Clone)"));
+        Engine.Scenes["Op01M01"] = Engine.Scenes["PlayerTank_Prototype"];
+        Assert.Contains("No object: Shell(Clone)", game.Do("load Op01M01", "tap 0 -3.58", "show Shell(Clone)"));
+    }
 }
