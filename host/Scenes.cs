@@ -7,6 +7,7 @@ static class Scenes
     public static void Register()
     {
         Add("Main_Menu", MainMenuScene.Build);
+        Add("WavesOT_Mission", BattleScene.Build);
         Add("PlayerTank_Prototype", PlayerTankScene.Build);
     }
 
