@@ -8,6 +8,7 @@ static class Scenes
     {
         Add("Main_Menu", MainMenuScene.Build);
         Add("WavesOT_Mission", BattleScene.Build);
+        Add("PlayerTank_Prototype", PlayerTankScene.Build);
     }
 
     /// <summary>Every scene gets the orthographic main camera first.</summary>

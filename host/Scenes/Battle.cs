@@ -1,6 +1,5 @@
 // The WavesOT_Mission scene (a battle) and the prefabs of the enemy vehicle families, built in code.
 // Only what the scripts read is wired: names, tags, colliders, public fields; art and sound fields get placeholders.
-using System;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -19,7 +18,8 @@ static class BattleScene
 
     static Component Add(GameObject go, string type) => go.AddComponent(Game.GetType(type, true));
 
-    static void Set(object target, string field, object value) => target.GetType().GetField(field).SetValue(target, value);
+    // a field the family's script has (the families differ in what their Main holds)
+    static void Set(object target, string field, object value) => target.GetType().GetField(field)?.SetValue(target, value);
 
     static BoxCollider2D Box(GameObject go, float w, float h) => global::Build.Box(go, w, h);
 
@@ -31,14 +31,6 @@ static class BattleScene
 
     static void Sounds(GameObject go, int n) => global::Build.Sounds(go, n);
 
-    /// <summary>Effects that destroy themselves, for the fields that only show something.</summary>
-    static GameObject Effect(string name, float life = 0.6f)
-    {
-        GameObject go = Obj(name);
-        if (life > 0) go.AddComponent<Short_Particle_kill_sc>();
-        return Prefab(go);
-    }
-
     /// <summary>The shared prefabs of a battle: blasts, shells, crates, wreck.</summary>
     public class Kit
     {
@@ -48,7 +40,10 @@ static class BattleScene
     public static Kit MakeKit()
     {
         Kit k = new Kit();
-        k.effect = Effect("Effect");
+        // an effect (smoke, fire, flash, dust, sparks...) that goes after 0.6 s
+        k.effect = Obj("Effect");
+        k.effect.AddComponent<Short_Particle_kill_sc>();
+        Prefab(k.effect);
         // a blast of the player's shells: a small "DetCol" collider that the hit zones read
         GameObject det = Obj("Detonation");
         det.AddComponent<detonation_particle_kill>();
@@ -114,7 +109,7 @@ static class BattleScene
         if (!blitz)
         {
             foreach (string f in new[] { "detonationAirstrike", "locIndikator", "greenCrateIndicator", "redCrateIndicator" })
-                if (main.GetType().GetField(f) != null) Set(main, f, k.effect);
+                Set(main, f, k.effect);
             Set(main, "greenCrate", k.greenCrate);
             Set(main, "redCrate", k.redCrate);
             Set(main, "wreck", k.wreck);
@@ -162,14 +157,14 @@ static class BattleScene
         GameObject zone = Obj(part, root.transform, x, y, tag);
         Box(zone, w, h);
         Component z = Add(zone, family + "_" + part + "_scrpt");
-        foreach (string f in new[] { "Smoke", "Fire", "aPHit" })
-            if (z.GetType().GetField(f) != null) Set(z, f, k.effect);
+        foreach (string f in new[] { "Smoke", "Fire", "aPHit" }) Set(z, f, k.effect);
     }
 
     /// <summary>The battle: the train on the railroad, the crosshair, the guns, the spawner and the HUD.</summary>
     public static void Build()
     {
         Kit k = MakeKit();
+        GameObject.Find("Main Camera").AddComponent<Camera_sc>();
         GameObject rank = Obj("RankClass");
         rank.AddComponent<RankClass>();
 
@@ -315,5 +310,15 @@ static class BattleScene
         g.scoreText = score; g.hitpointsText = hpText; g.dogtagsText = dogtags;
         g.pauseMenu = pauseMenu; g.gameOverMenu = goMenu;
         g.icons = ammoIcons;
+        // what a crate picked up by the cross reaches: the Dogtag icon's pop and the rare-crate counter
+        Obj("DogtagIco", hud.transform, 2.5f, 4.8f);
+        GameObject dogtagSignal = Obj("Dogtag Signal", hud.transform, 2.5f, 4.8f);
+        dogtagSignal.AddComponent<AudioSource>();
+        g.dogtagSignal = dogtagSignal.AddComponent<DogtagIco_Signal_scrpt>();
+        Ingame_RCrates rc = Obj("Ingame RCrates", hud.transform, 3.5f, 4.8f).AddComponent<Ingame_RCrates>();
+        rc.cratesText = Label("Rare Crates", rc.transform);
+        rc.crateSignal = Obj("Crate Signal", rc.transform);
+        rc.crateSignal.AddComponent<SpriteRenderer>();
+        rc.crateSignal.AddComponent<Crate_Signal>();
     }
 }
