@@ -39,6 +39,13 @@ public class MenuTests
             Assert.Contains("titleText: HINT", shown);
             Assert.DoesNotContain("tipText: \n", shown);
             Assert.True(Active(game, "New Medal Signal"));
+            // a blast in the menu: a sound, and a camera shake that ends where it began
+            Vector3 rest = Camera.main.transform.position;
+            game.Do("key d");
+            Assert.Equal("SoundsFX#19", AudioSource.Played.Last());
+            Assert.NotEqual(rest, Camera.main.transform.position);
+            game.Do("wait 0.5");
+            Assert.Equal(rest, Camera.main.transform.position);
         }
         using (HostRun game = new HostRun(("language", "czech")))
         {
