@@ -69,6 +69,14 @@ static class MainMenuScene
 
     static GameObject Prefab(string name) => global::Build.Prefab(name);
 
+    /// <summary>An effect prefab whose copies go away by themselves.</summary>
+    static GameObject Effect(string name)
+    {
+        GameObject go = Prefab(name);
+        go.AddComponent<Short_Particle_kill_sc>();
+        return go;
+    }
+
     /// <summary>An object with an image whose blank sprite has the same name, so "show" tells which is there.</summary>
     static GameObject Picture(GameObject go)
     {
@@ -99,8 +107,7 @@ static class MainMenuScene
         Detonations_in_menu detonations = Add<Detonations_in_menu>(Obj("Detonations", main));
         detonations.soundsFXObject = soundsFX;
         detonations.shakeCamera = shaking;
-        detonations.dust = Prefab("Dust");
-        Add<Short_Particle_kill_sc>(detonations.dust);
+        detonations.dust = Effect("Dust");
 
         // the decorative crate: two taps on it open it
         GameObject menuCrate = Obj("Menu Crate", main, 4, -3);
@@ -118,7 +125,7 @@ static class MainMenuScene
         Add<Crate_Signal>(signal);
         reward.crateSignal = signal;
         reward.rewardEffect = Obj("Reward Effect", main);
-        reward.dustEffect = Prefab("Reward Dust");
+        reward.dustEffect = Effect("Reward Dust");
         reward.soundsFXObject = soundsFX;
         reward.crateButtonReward = Button("Crate Reward Button", main, reward.GetCrateReward, false).gameObject;
         reward.rewardProgressBar = Obj("Reward Progress", main).AddComponent<Image>().gameObject;
@@ -128,7 +135,7 @@ static class MainMenuScene
         NewRankInfo info = Ui(Add<NewRankInfo>(Obj("New Rank Info", main)));
         info.rankClass = rankClass;
         foreach (FieldInfo f in typeof(NewRankInfo).GetFields())
-            if (f.FieldType == typeof(GameObject) && f.Name.StartsWith("badge")) f.SetValue(info, Obj(f.Name, info.gameObject));
+            if (f.FieldType == typeof(GameObject) && f.Name.StartsWith("badge")) f.SetValue(info, Picture(Obj(f.Name, info.gameObject)));
     }
 
     // ---- rank: title, badge, progress, next rank, abilities, bonus icons, medals ----
@@ -149,7 +156,7 @@ static class MainMenuScene
         manager.nextRankTitle = global::Build.Text("Next Rank", nextBadge);
         manager.rankClass = rankClass;
         manager.soundsFXObject = soundsFX;
-        manager.bonusEffect = Prefab("Bonus Effect");
+        manager.bonusEffect = Effect("Bonus Effect");
         manager.glowEffect = Obj("Glow", rank);
         manager.abilityWindow = Obj("Ability Window", rank);
         manager.barGOAS = global::Build.Hidden("GOAS Bar", rank);
@@ -198,7 +205,6 @@ static class MainMenuScene
             Set(medals, "MenuMedalPosI" + n, Obj("Menu Medal Pos I" + n, medalsMenu));
         }
         medals.medalEffect = Obj("Medal Effect", medalsMenu);
-        medals.infobox = Obj("Medal Infobox", medalsMenu);
         medals.bonusButton = Prefab("Bonus Button");
         medals.bonusButton.tag = "Bonus Button";
         Add<Button>(medals.bonusButton);
@@ -232,8 +238,7 @@ static class MainMenuScene
         crate.rankClass = rankClass;
         crate.systemTools = systemTools;
         crate.sapperInfo = Obj("Sapper Info", crates, 0, 15);
-        crate.bonusIcoEffect = Prefab("Bonus Icon Effect");
-        Add<Short_Particle_kill_sc>(crate.bonusIcoEffect);
+        crate.bonusIcoEffect = Effect("Bonus Icon Effect");
         crate.openButtAds = Button("Button_Open Crate", crates, () => crate.ShowAd("rewardedVideo"), true, -3, -3).gameObject;
         crate.openButtTime = Button("Button_Open Crate Time", crates, crate.OpenAfterTime, true, 0, -3).gameObject;
         crate.recruitSapp = Button("Button_Recruit Sapper", crates, () => menu.ChangeMenu("market"), true, 3, -3).gameObject;
