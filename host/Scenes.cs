@@ -22,6 +22,7 @@ static class Scenes
         Add("Op01M11", MissionScenes.Op01M11);
         Add("Op01M12", MissionScenes.Op01M12);
         Add("Tutorial", TutorialScene.Build);
+        Add("PlayerTank_Prototype", PlayerTankScene.Build);
     }
 
     /// <summary>Every scene gets the orthographic main camera first.</summary>
