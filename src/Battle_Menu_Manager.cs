@@ -42,6 +42,7 @@ public class Battle_Menu_Manager : MonoBehaviour {
     /// </summary>
     public void StartBattle(int battle) {
         PlayerPrefs.SetInt("battle", battle);
-        loader.LoadScene("WavesOT_Mission");
+        // while the tutorial is on (Tutorial 0, not yet played through), a battle starts with it
+        loader.LoadScene(PlayerPrefs.GetInt("Tutorial") == 0 ? "Tutorial" : "WavesOT_Mission");
     }
 }

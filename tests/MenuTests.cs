@@ -233,7 +233,7 @@ public class MenuTests
     public void MissionsCampaignAndBattlesFollowProgressAndLoadTheirScenes()
     {
         Engine.Scenes.TryAdd("Op01M02", () => { });
-        using HostRun game = new HostRun(("Op01M02", 1), ("Op01M03", 3), ("Op01M08", 4), ("cmpgn01", "32100"));
+        using HostRun game = new HostRun(("Op01M02", 1), ("Op01M03", 3), ("Op01M08", 4), ("cmpgn01", "32100"), ("Tutorial", 1));
         game.Do("press MainMenuManager ChangeMenu missions");
         Assert.True(Active(game, "Op01M02_Unlocked"));
         Assert.True(Active(game, "Op01M03_Average"));

@@ -146,7 +146,8 @@ public class MissionTests
         // a new run of the program starts with the gun panel closed; an earlier test may have left it open
         firepower_changer.firepowerIcons = false;
         using HostRun game = new HostRun();
-        game.Do("load Tutorial");
+        // a first battle starts with the tutorial
+        Assert.Contains("Scene: Tutorial", game.Do("press MainMenuManager ChangeMenu battles", "press Battle_1", "wait 1", "scene"));
         Assert.Contains("Tap the blinking fingerprint icon.", game.Do("show Tutorial Info"));
         Assert.Contains("Bonus Crate", game.Do("tap 1.5 0", "wait 6", "show Tutorial Info"));
         Assert.Contains("let's use some support", game.Do("tap -1.5 1", "wait 6", "show Tutorial Info"));
