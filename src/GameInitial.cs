@@ -50,9 +50,9 @@ public class GameInitial : MonoBehaviour {
 
 
 		if(!PlayerPrefs.HasKey("Tutorial")){ PlayerPrefs.SetInt("Tutorial", 0);}
-		if(!PlayerPrefs.HasKey("cmpgn01")){ PlayerPrefs.SetString("cmpgn01", "10000");} // campaign: mission 1 open
 		//0 - haven't done
 		//1 - done
+		if(!PlayerPrefs.HasKey("cmpgn01")){ PlayerPrefs.SetString("cmpgn01", "10000");} // campaign: mission 1 open
 		
 		//PREPARE TOTAL SCORE
 		if(!PlayerPrefs.HasKey("TotalScore")){ PlayerPrefs.SetInt("TotalScore", 0);}
