@@ -242,6 +242,10 @@ public class MissionTests
         for (int i = 0; i < 10; i++) g.TanksDestroyed("Pz38", "Airstrike", new List<string> { "Pz38ammorackAirstrike" });
         Assert.True(Won(game));
         Assert.Equal(grade, game.Int("Op01M04"));
+        string state = new[] { "", "", "_Poor", "_Average", "_Perfect" }[grade];
+        Assert.Contains("Op01M04" + state + " (image):", game.Do("press Victory_Menu newGameButton Secret_Operations_Menu", "wait 0.1", "show missions"));
+        Assert.Contains("Battle 2 Locked: inactive", game.Do("press MainMenuManager ChangeMenu battles", "show Battle 2 Locked"));
+        Assert.DoesNotContain("not interactable", game.Do("prefs Tutorial 1", "press Battle_2"));
     }
 
     [Fact]
