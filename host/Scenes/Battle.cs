@@ -320,5 +320,6 @@ static class BattleScene
         rc.crateSignal = Obj("Crate Signal", rc.transform);
         rc.crateSignal.AddComponent<SpriteRenderer>();
         rc.crateSignal.AddComponent<Crate_Signal>();
+        BattleSupport.Build(k);
     }
 }
