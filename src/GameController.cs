@@ -57,6 +57,14 @@ public class GameController : MonoBehaviour {
 	public Button airstrikeButton;
 	public Button repairButton;
 	public Button trapsButton;
+	// A used support button fills again during the fight "after some scoring or destruction" (the tutorial):
+	// the repair by points, the trap and the airstrike by kills, as many as the rank's abilities list
+	// (Abilities.cs, the first number of repair, trap and airstrike), counted from the button's use.
+	public GameObject rankClass;
+	int[] repairCycle = {500, 500, 400, 400, 400, 300, 300, 300, 300, 300, 300, 200, 200, 200, 200, 100, 100, 100};
+	int[] trapCycle = {6, 5, 4, 4, 3, 3, 3, 3, 3, 3, 3, 3, 3, 3, 3, 2, 2, 2};
+	int[] airstrikeCycle = {8, 7, 7, 6, 6, 6, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 4, 4};
+	int repairProgress, trapProgress, airstrikeProgress;
 	public AirstrikeIco_Signal_scrpt airstrikeSignal;
 	public HPIco_Signal_scrpt hpSignal;
 	public TrapIco_Signal_scrpt trapSignal;
@@ -153,6 +161,7 @@ public class GameController : MonoBehaviour {
 	public void AddScore (int points) {
 		score += points;
 		scoreText.text = "" + score;
+		repairProgress = FillSupport(repairButton, repairProgress + points, repairCycle);
 		CheckIncMedals("score", points);
 		CheckMedals();
 	}
@@ -177,6 +186,8 @@ public class GameController : MonoBehaviour {
 
 	public void TanksDestroyed (string vehicle, string destructedBy, List<string> causes) {
 		tanksDestroyed++;
+		trapProgress = FillSupport(trapsButton, trapProgress + 1, trapCycle);
+		airstrikeProgress = FillSupport(airstrikeButton, airstrikeProgress + 1, airstrikeCycle);
 		MissionKills(vehicle, destructedBy, causes);
 		CheckIncMedals("destroyed", 1);
 		CheckMedals();
@@ -342,6 +353,23 @@ public class GameController : MonoBehaviour {
 			Instantiate(mine, position, Quaternion.identity);
 			BattlefieldInfoManager.Instance.CreateBonusText("Mine dropped!", position);
 		}
+	}
+
+	int FillSupport (Button button, int progress, int[] cycle) {
+		// only a button emptied by its use fills; one switched off (SetIconsInactive) stays off
+		if (button == null || button.interactable || button.GetComponent<Image>().fillAmount >= 1) {
+			return 0;
+		}
+		int rank = rankClass.GetComponent<RankClass>().GetRankPosition();
+		if (rank < 0 || rank > 17 || PlayerPrefs.GetInt("generalofarmies") != 0) {
+			rank = 17;
+		}
+		button.GetComponent<Image>().fillAmount = Mathf.Min(1f, (float)progress / cycle[rank]);
+		if (progress >= cycle[rank]) {
+			Refill(button);
+			return 0;
+		}
+		return progress;
 	}
 
 	void Refill (Button button) {

@@ -321,6 +321,29 @@ public class SupportTests
     }
 
     [Fact]
+    public void AUsedSupportButtonFillsAgainWithTheRanksKillsOrPointsAndAnOffOneStaysOff()
+    {
+        using HostRun game = Battle(("Dogtags", 100));
+        Vehicle("tank01", 2, 6.5f);
+        game.Do("press Airstrike_ico AirstrikeNow", "press 1HP_ico InteractableOff");
+        UnityEngine.UI.Button air = GameObject.Find("Airstrike_ico").GetComponent<UnityEngine.UI.Button>();
+        UnityEngine.UI.Button repair = GameObject.Find("1HP_ico").GetComponent<UnityEngine.UI.Button>();
+        UnityEngine.UI.Button trap = GameObject.Find("Traps_ico").GetComponent<UnityEngine.UI.Button>();
+        trap.interactable = false;
+        // a private's airstrike fills after 8 kills, the repair after 500 points
+        for (int i = 0; i < 7; i++) Controller.TanksDestroyed("Pz38", "DetCol", new System.Collections.Generic.List<string>());
+        Assert.False(air.interactable);
+        Assert.Equal(7f / 8, air.GetComponent<UnityEngine.UI.Image>().fillAmount, 3);
+        Controller.TanksDestroyed("Pz38", "DetCol", new System.Collections.Generic.List<string>());
+        Assert.True(air.interactable);
+        Controller.AddScore(499);
+        Assert.False(repair.interactable);
+        Controller.AddScore(1);
+        Assert.True(repair.interactable);
+        Assert.False(trap.interactable);
+    }
+
+    [Fact]
     public void TooFewDogtagsShowTheWarningAndSpendNothing()
     {
         using HostRun game = Battle(("Dogtags", 3));

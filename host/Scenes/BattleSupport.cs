@@ -80,6 +80,7 @@ static class BattleSupport
         TrapsButtonScript traps = SupportButton<TrapsButtonScript>("Traps_ico", panel, 0.5f, rank, warning, "-DT tr");
         traps.trapObject = trap;
         g.trapsButton = traps.GetComponent<Button>();
+        g.rankClass = rank;
         Obj("HE_ico", panel, null, 1.5f, -4.6f);
 
         g.airstrikeSignal = Signal<AirstrikeIco_Signal_scrpt>("Airstrike Signal", hud, -1.5f, -4.6f);
