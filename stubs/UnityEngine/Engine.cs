@@ -30,6 +30,7 @@ namespace UnityEngine
         static readonly List<Invocation> invokes = new List<Invocation>();
         static readonly List<MonoBehaviour> awakeQueue = new List<MonoBehaviour>();
         static HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
+        static List<(Collider2D, Collider2D)> touchingOrder = new List<(Collider2D, Collider2D)>();
         static int loading;
 
         class Invocation { public MonoBehaviour owner; public string method; public float due; public float rate; }
@@ -38,7 +39,7 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (GameObject g in objects) g.destroyed = true;
-            objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); invokes.Clear(); awakeQueue.Clear(); touching.Clear();
+            objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); invokes.Clear(); awakeQueue.Clear(); touching.Clear(); touchingOrder.Clear();
             activeScene = ""; pendingScene = null; QuitRequested = false; loading = 0;
             Time.Reset(); Input.EndFrame(); PlayerPrefs.Unload(); GUI.clicked = null; AudioSource.Played.Clear();
         }
@@ -196,6 +197,7 @@ namespace UnityEngine
             destroyQueue.RemoveAll(d => d.obj.destroyed);
             activeScene = name;
             touching.Clear();
+            touchingOrder.Clear();
             Build(build);
         }
 
@@ -309,22 +311,25 @@ namespace UnityEngine
                 if (!g.destroyed && g.activeInHierarchy)
                     foreach (Component c in g.components)
                         if (c is Collider2D col && col.enabled && !col.destroyed) { col.Refresh(); all.Add(col); }
-            HashSet<(Collider2D, Collider2D)> now = new HashSet<(Collider2D, Collider2D)>();
+            // pairs in the order found (the objects' order), so that a run repeats itself
+            List<(Collider2D, Collider2D)> found = new List<(Collider2D, Collider2D)>();
             for (int i = 0; i < all.Count; i++)
                 for (int j = i + 1; j < all.Count; j++)
-                    if (all[i].owner != all[j].owner && all[i].Overlaps(all[j])) now.Add((all[i], all[j]));
-            foreach ((Collider2D a, Collider2D b) in now)
+                    if (all[i].owner != all[j].owner && all[i].Overlaps(all[j])) found.Add((all[i], all[j]));
+            HashSet<(Collider2D, Collider2D)> now = new HashSet<(Collider2D, Collider2D)>(found);
+            foreach ((Collider2D a, Collider2D b) in found)
             {
                 string msg = touching.Contains((a, b)) ? "OnTriggerStay2D" : "OnTriggerEnter2D";
                 Tell(a, b, msg);
                 Tell(b, a, msg);
             }
-            foreach ((Collider2D a, Collider2D b) in touching)
+            foreach ((Collider2D a, Collider2D b) in touchingOrder)
                 if (!now.Contains((a, b)) && !a.owner.destroyed && !b.owner.destroyed)
                 {
                     Tell(a, b, "OnTriggerExit2D");
                     Tell(b, a, "OnTriggerExit2D");
                 }
+            touchingOrder = found;
             touching = now;
         }
 
