@@ -4,20 +4,10 @@ using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 public class BattleTests
 {
-    static HostRun Battle(params (string, object)[] prefs)
-    {
-        HostRun game = new HostRun(prefs);
-        game.Do("load WavesOT_Mission");
-        return game;
-    }
-
-    static string F(float v) => v.ToString("0.00", CultureInfo.InvariantCulture);
-
-    static GameController Controller => GameObject.FindWithTag("GameController").GetComponent<GameController>();
-
     /// <summary>Plays the defender for a while: puts the circle on the lowest vehicle and fires when the cross is on it.
     /// Returns the vehicle families seen meanwhile.</summary>
     static HashSet<string> Defend(HostRun game, float seconds)

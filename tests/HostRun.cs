@@ -1,5 +1,6 @@
 // Starts the host in-process with its own PlayerPrefs file and a fixed random seed, and feeds it typed commands.
 using System;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -28,6 +29,19 @@ sealed class HostRun : IDisposable
         foreach (string c in commands) host.Execute(c);
         return output.ToString();
     }
+
+    /// <summary>A new game, loaded straight into the battle.</summary>
+    public static HostRun Battle(params (string, object)[] prefs)
+    {
+        HostRun game = new HostRun(prefs);
+        game.Do("load WavesOT_Mission");
+        return game;
+    }
+
+    /// <summary>A number as the typed commands take it.</summary>
+    public static string F(float v) => v.ToString("0.00", CultureInfo.InvariantCulture);
+
+    public static GameController Controller => GameObject.FindWithTag("GameController").GetComponent<GameController>();
 
     public int Int(string key) => PlayerPrefs.GetInt(key);
     public string Str(string key) => PlayerPrefs.GetString(key);

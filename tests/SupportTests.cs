@@ -6,20 +6,10 @@ using System.Text.RegularExpressions;
 using GooglePlayGames;
 using UnityEngine;
 using Xunit;
+using static HostRun;
 
 public class SupportTests
 {
-    static HostRun Battle(params (string, object)[] prefs)
-    {
-        HostRun game = new HostRun(prefs);
-        game.Do("load WavesOT_Mission");
-        return game;
-    }
-
-    static string F(float v) => v.ToString("0.00", CultureInfo.InvariantCulture);
-
-    static GameController Controller => GameObject.FindWithTag("GameController").GetComponent<GameController>();
-
     /// <summary>A vehicle of the spawner (tank01 Pz38 .. tank07 SdKfz222) at a point, at the given speed; the spawner
     /// is stopped and the field cleared.</summary>
     static GameObject Vehicle(string slot, float x, float y, float speed = 0)
