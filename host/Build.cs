@@ -29,6 +29,9 @@ static class Build
 
     public static T Add<T>(GameObject go) where T : Component => go.AddComponent<T>();
 
+    /// <summary>Sets a script's public field by name (for scripts the builder knows only by type name).</summary>
+    public static void Set(object target, string field, object value) => target.GetType().GetField(field).SetValue(target, value);
+
     public static Text Text(string name, GameObject parent) => Obj(name, parent).AddComponent<Text>();
 
     public static Button Button(string name, GameObject parent) => Obj(name, parent).AddComponent<Button>();

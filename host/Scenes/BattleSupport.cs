@@ -3,6 +3,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using static Build;
+using static Build;
 
 static class BattleSupport
 {
@@ -132,8 +133,6 @@ static class BattleSupport
         signal.AddComponent<AudioSource>();
         return signal.AddComponent<T>();
     }
-
-    static void Set(object target, string field, object value) => target.GetType().GetField(field).SetValue(target, value);
 
     /// <summary>The dressing that the "battle" pref picks: railroad, ground, effects and the generic areas.</summary>
     static void Battlefield(BattleScene.Kit k)

@@ -3,6 +3,7 @@ using System;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using static Build;
 
 static class MainMenuScene
 {
@@ -64,8 +65,6 @@ static class MainMenuScene
         }
         return script;
     }
-
-    static void Set(object target, string field, object value) => target.GetType().GetField(field).SetValue(target, value);
 
     static GameObject Prefab(string name) => global::Build.Prefab(name);
 

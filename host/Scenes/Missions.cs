@@ -4,12 +4,11 @@ using System;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using static Build;
 
 static class MissionScenes
 {
     static readonly Assembly Game = typeof(GameController).Assembly;
-
-    static void Set(object target, string field, object value) => target.GetType().GetField(field).SetValue(target, value);
 
     static Text Label(string name, GameObject parent, string text = "")
     {
