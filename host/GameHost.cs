@@ -155,6 +155,8 @@ public class GameHost
     {
         if (a.Length >= 3)
         {
+            // what the shop sells stays bought through the store
+            if (a[1] == "additionalarmor" || a[1] == "recruitsapper" || a[1] == "generalofarmies") { output.WriteLine(a[1] + " is bought in the shop"); return; }
             string value = string.Join(" ", a.Skip(2));
             // a quoted value is a string, even when it is digits (the medal and campaign strings)
             if (value.Length > 1 && value[0] == '"' && value[value.Length - 1] == '"') PlayerPrefs.SetString(a[1], value.Substring(1, value.Length - 2));

@@ -53,7 +53,7 @@ public class BattleTests
     [Fact]
     public void WavesOfVehiclesComeAndTheWaveTextChangesAsTheyAreBeaten()
     {
-        using HostRun game = Battle(("additionalarmor", 3));
+        using HostRun game = Battle();
         Assert.Contains("WaveText: Wave 1 Part 1", game.Do("show HUD"));
         HashSet<string> seen = Defend(game, 240);
         Assert.Contains("WaveText: Wave 1 Part 2", game.Do("show HUD"));
@@ -98,7 +98,7 @@ public class BattleTests
     [Fact]
     public void AShotOnTheAmmoRackKillsTheVehicleWhichBurnsLeavesAWreckAndScores()
     {
-        using HostRun game = Battle(("additionalarmor", 5));
+        using HostRun game = Battle();
         GameObject pz4 = Vehicle("tank03", 0, 1);
         game.Do("wait 0.1");
         Vector3 rack = pz4.transform.Find("AmmorackHit").position;
@@ -115,7 +115,7 @@ public class BattleTests
     [Fact]
     public void HitZonesCostTheirOwnHitpointsAndPoints()
     {
-        using HostRun game = Battle(("additionalarmor", 5));
+        using HostRun game = Battle();
         GameObject pz4 = Vehicle("tank03", 0, 1);
         Pz4_Main_scrpt main = pz4.GetComponent<Pz4_Main_scrpt>();
         main.tankSpeed = 0.2f;

@@ -38,6 +38,14 @@ sealed class HostRun : IDisposable
         return game;
     }
 
+    /// <summary>Buys a product in the shop of the main menu, with the store stand-in set to paid for this one purchase.</summary>
+    public void BuyInShop(string product)
+    {
+        Store.AppStore.SetPaidForTest(true);
+        try { Do("press MainMenuManager ChangeMenu market", "buy " + product); }
+        finally { Store.AppStore.SetPaidForTest(false); }
+    }
+
     /// <summary>A number as the typed commands take it.</summary>
     public static string F(float v) => v.ToString("0.00", CultureInfo.InvariantCulture);
 

@@ -211,9 +211,10 @@ public class MenuTests
     [Fact]
     public void TheShopShowsItsProductsAndAPurchaseAnswersUnpaid()
     {
-        using (HostRun game = new HostRun(("recruitsapper", 1)))
+        using (HostRun game = new HostRun())
         {
-            string shown = game.Do("press MainMenuManager ChangeMenu market", "show market");
+            game.BuyInShop("recruitsapper");
+            string shown = game.Do("press Market_Manager HideInfoboxes", "wait 0.1", "show market");
             Assert.Contains("good07title: Sapper", shown);
             Assert.Contains("good10description: 1000 Dogtags + Additional Armor + Sapper + General of Armies", shown);
             Assert.False(Active(game, "productSapper"));

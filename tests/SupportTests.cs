@@ -48,7 +48,7 @@ public class SupportTests
     [Fact]
     public void AKillDropsTheVehiclesCrateAndTheCrosshairTakesItsReward()
     {
-        using HostRun game = Battle(("additionalarmor", 5));
+        using HostRun game = Battle();
         GameObject pz38 = Vehicle("tank01", 0, 1);
         string[] rewards = { "Dogtags", "Ammo_HE", "Ammo_AP", "Ammo_FT", "Rarecrates" };
         int before = rewards.Sum(game.Int);
@@ -72,8 +72,9 @@ public class SupportTests
     [Fact]
     public void SupportCallsCostTheirDogtagsAndDoTheirWork()
     {
-        using HostRun game = Battle(("Dogtags", 40), ("additionalarmor", 3));
-        GameObject pz38 = Vehicle("tank01", -1.5f, 0.5f);
+        using HostRun game = Battle(("Dogtags", 40));
+        // out of the bombs' reach until the trap is laid
+        GameObject pz38 = Vehicle("tank01", -1.5f, 7.5f);
         game.Do("press Airstrike_ico AirstrikeNow", "wait 2");
         Assert.Equal(34, game.Int("Dogtags"));
         Assert.NotNull(GameObject.Find("Bombers(Clone)"));
@@ -83,7 +84,7 @@ public class SupportTests
 
         string repaired = game.Do("press 1HP_ico InteractableOff", "show HUD");
         Assert.Equal(24, game.Int("Dogtags"));
-        Assert.Contains("Hitpoints: 6", repaired);
+        Assert.Contains("Hitpoints: 3", repaired);
         Assert.Contains("Cost: -11", repaired);
 
         // the trap drops on the circle; the train drives off to the right, the vehicle comes down into the trap
@@ -92,6 +93,7 @@ public class SupportTests
         Assert.True(Vector3.Distance(At(game.Do("show TankTrap(Clone)")), new Vector3(-1.5f, -1)) < 0.05f);
         // a vehicle that holds its fire, so no shell of its own breaks the trap early
         pz38.GetComponentInChildren<Pz38_Canon_scrpt>().enabled = false;
+        pz38.transform.position = new Vector3(-1.5f, 0.5f);
         pz38.GetComponent<Pz38_Main_scrpt>().tankSpeed = 0.35f;
         float held = 9;
         for (int i = 0; i < 30 && (held > 0 || pz38.transform.position.y != held); i++) { held = pz38.transform.position.y; game.Do("wait 1"); }
@@ -107,7 +109,7 @@ public class SupportTests
     [Fact]
     public void ADroppedMineArmsAndBlowsUnderAVehicle()
     {
-        using HostRun game = Battle(("additionalarmor", 3));
+        using HostRun game = Battle();
         GameObject pz38 = Vehicle("tank01", 0, 1.5f);
         pz38.GetComponentInChildren<Pz38_Canon_scrpt>().enabled = false;
         // as a support crate drops it
@@ -127,7 +129,8 @@ public class SupportTests
     [Fact]
     public void EachBattleDressesTheFieldAndShelledBuildingsLowerTheBonusPaidAtThePartsEnd()
     {
-        using HostRun game = new HostRun(("additionalarmor", 3));
+        using HostRun game = new HostRun();
+        game.BuyInShop("additionalarmor");
         string[] effects = { "01", "02", "03", "04", "01" };
         for (int b = 0; b < 5; b++)
         {
@@ -145,7 +148,7 @@ public class SupportTests
         string paid = "";
         for (float end = Time.time + 300; Time.time < end && !paid.Contains("Saved Environment Bonus"); paid = game.Do("show Battlefield Info"))
             Defend(game);
-        Assert.Contains("Saved Environment Bonus | +170", paid);
+        Assert.True(paid.Contains("Saved Environment Bonus | +170"), game.Do("show Hitpoints Counter", "show GameOver Menu") + Time.time);
         int before = Controller.score;
         game.Do("wait 10");
         Assert.True(Controller.score >= before + 150, before + " " + Controller.score);
@@ -165,7 +168,7 @@ public class SupportTests
     [Fact]
     public void PauseStopsTheBattleAndTheMenuResumesRestartsOrQuitsWithTheTotals()
     {
-        using HostRun game = Battle(("Dogtags", 5), ("TotalScore", 100), ("TotalDestroyed", 7), ("GBHighScore", 3), ("GBMostDestroyed", 4), ("additionalarmor", 3));
+        using HostRun game = Battle(("Dogtags", 5), ("TotalScore", 100), ("TotalDestroyed", 7), ("GBHighScore", 3), ("GBMostDestroyed", 4));
         Blast(game, ShellBlast, Zone(Vehicle("tank01", 0, 1), "AmmorackHit"));
         game.Do("wait 10");
         GameObject pz38 = Vehicle("tank01", 0, 2, 0.35f);
@@ -355,7 +358,7 @@ public class SupportTests
     public void PerBattleMedalsFollowTheCurrentSetAndABurningVehicleCountsOnce()
     {
         // three medals earned: the set is medals 4 (500 points), 5 (3 traps) and 6 (part 2 of wave 1 survived)
-        using HostRun game = Battle(("mdl_sngbatt", "111000000000000000000"), ("additionalarmor", 3));
+        using HostRun game = Battle(("mdl_sngbatt", "111000000000000000000"));
         Controller.AddScore(499);
         Controller.CountTraps();
         Controller.CountTraps();

@@ -59,7 +59,7 @@ static class BattleSupport
         Text("Warning", warning).text = "NOT ENOUGH DOGTAGS!";
 
         GameObject blast = Obj("AirstrikeBlast", null, "Airstrike");
-        Circle(blast, 0.3f);
+        Circle(blast, 1f);
         blast.AddComponent<Short_Particle_kill_sc>();
         GameObject bombers = Prefab("Bombers");
         bombers.AddComponent<AirstrikeBombs>().detonations = Engine.MakeAsset(blast);
