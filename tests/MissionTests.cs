@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -42,9 +43,17 @@ public class MissionTests
 
     static string F(float v) => v.ToString("0.00", CultureInfo.InvariantCulture);
 
+    /// <summary>The vehicles on the field that are not yet burning.</summary>
+    static List<Vector2> Vehicles() => Engine.AllObjects()
+        .Where(o => Families.Any(f => o.name == f + "(Clone)"))
+        .Where(o => o.GetComponents<MonoBehaviour>().First(m => m.GetType().Name.EndsWith("_Main_scrpt")) is MonoBehaviour main && !(bool)main.GetType().GetField("hit").GetValue(main))
+        .Select(o => (Vector2)o.transform.position).ToList();
+
     /// <summary>Plays the gunner, as a player watching the field: aims the circle at the lowest vehicle and fires
-    /// from the rails once the cross is on it, until the victory or the game-over menu shows.</summary>
-    static string Gunner(HostRun game, float seconds)
+    /// from the rails once the cross is on it, until the victory or the game-over menu shows. With support, the
+    /// player also calls a ready airstrike on three vehicles in its path (or two that have stopped to fire), repairs
+    /// the train when it is hit (two hitpoints unarmoured) and picks up the support crates with the circle.</summary>
+    static string Gunner(HostRun game, float seconds, bool support = false)
     {
         List<(Vector2 at, float until)> shotAt = new List<(Vector2, float)>();
         float lastShot = -10, end = Time.time + seconds;
@@ -54,16 +63,21 @@ public class MissionTests
             string menus = game.Do("show Victory Menu", "show GameOver Menu");
             if (menus.Contains("(0.00, 0.00)")) return menus;
             shotAt.RemoveAll(s => s.until < Time.time);
+            List<Vector2> vehicles = Vehicles();
+            int inPath = vehicles.Count(v => v.y > -1.5f && v.y < 6);
+            if (support && (inPath >= 3 || vehicles.Count(v => v.y < 4) >= 2)) game.Do("press Airstrike_ico AirstrikeNow");
+            if (support && !game.Do("show Hitpoints Counter").Contains("Hitpoints: 2")) game.Do("press 1HP_ico InteractableOff");
             Vector2? target = null;
-            foreach (string family in Families)
-            {
-                Match m = Regex.Match(game.Do("show " + family + "(Clone)"), @"at \((-?[\d.]+), (-?[\d.]+)\)");
-                if (!m.Success) continue;
-                Vector2 at = new Vector2(float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture), float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture));
-                // a vehicle hit a moment ago burns where it stands
+            foreach (Vector2 at in vehicles)
+                // a vehicle shot a moment ago may yet burn where it stands
                 if (at.y > -2.6f && at.y < 5.5f && !shotAt.Exists(s => (s.at - at).magnitude < 0.3f) && (target == null || at.y < target.Value.y)) target = at;
+            GameObject crate = support ? GameObject.Find("SupportCrate(Clone)") : null;
+            if (crate != null && (target == null || target.Value.y > 1))
+            {
+                Vector2 c = crate.transform.position;
+                if ((c - aimed).magnitude > 0.15f) { game.Do($"tap {F(c.x)} {F(c.y)}"); aimed = c; }
             }
-            if (target != null)
+            else if (target != null)
             {
                 Vector2 t = target.Value, aim = new Vector2(t.x, Mathf.Max(t.y - 0.1f, -2.5f));
                 if ((aim - aimed).magnitude > 0.15f) { game.Do($"tap {F(aim.x)} {F(aim.y)}"); aimed = aim; }
@@ -175,14 +189,31 @@ public class MissionTests
         game.Do("press MainMenuManager ChangeMenu missions", "press Op01M03_Button");
         Assert.Contains("Scene: Op01M03", game.Do("scene"));
         Assert.Contains("Goal: Destroy a platoon of tanks.", game.Do("show Pause Menu"));
-        Assert.Contains("Victory Menu: active at (0.00, 0.00)", Gunner(game, 300));
+        Assert.Contains("Victory Menu: active at (0.00, 0.00)", Gunner(game, 300, true));
         // no HE stops for the perfect grade: average if the train took no hit, else poor
-        bool undamaged = game.Do("show Hitpoints Counter").Contains("Hitpoints: 2");
-        Assert.Equal(undamaged ? 3 : 2, game.Int("Op01M03"));
+        int grade = game.Int("Op01M03");
+        Assert.InRange(grade, 2, 3);
         Assert.Equal(1, game.Int("Op01M04"));
         string menu = game.Do("press Victory_Menu newGameButton Secret_Operations_Menu", "wait 0.1", "show missions");
-        Assert.Contains(undamaged ? "Op01M03_Average (image):" : "Op01M03_Poor (image):", menu);
+        Assert.Contains(grade == 3 ? "Op01M03_Average (image):" : "Op01M03_Poor (image):", menu);
         Assert.Contains("Op01M04_Unlocked (image):", menu);
+    }
+
+    [Fact]
+    public void Op01M04IsWonByTenAirstrikeKillsAndOpensTheSecondBattle()
+    {
+        // a player of the seventh rank (an airstrike ready again after five kills, for 3 Dogtags) with Dogtags saved
+        using HostRun game = new HostRun(("Op01M03", 3), ("Op01M04", 1), ("TotalScore", 30000), ("Dogtags", 150), ("Tutorial", 1));
+        game.Do("press MainMenuManager ChangeMenu missions", "press Op01M04_Button");
+        Assert.Contains("Goal: Destroy 10 tanks by airstrike. | You will need Dogtags.", game.Do("show Pause Menu"));
+        Assert.Contains("Victory Menu: active at (0.00, 0.00)", Gunner(game, 600, true));
+        int grade = game.Int("Op01M04");
+        Assert.InRange(grade, 2, 4);
+        Assert.Equal(1, game.Int("Op01M05"));
+        string state = new[] { "", "", "_Poor", "_Average", "_Perfect" }[grade];
+        Assert.Contains("Op01M04" + state + " (image):", game.Do("press Victory_Menu newGameButton Secret_Operations_Menu", "wait 0.1", "show missions"));
+        Assert.Contains("Battle 2 Locked: inactive", game.Do("press MainMenuManager ChangeMenu battles", "show Battle 2 Locked"));
+        Assert.Contains("Scene: WavesOT_Mission", game.Do("press Battle_2", "wait 1", "scene"));
     }
 
     [Fact]
@@ -244,8 +275,6 @@ public class MissionTests
         Assert.Equal(grade, game.Int("Op01M04"));
         string state = new[] { "", "", "_Poor", "_Average", "_Perfect" }[grade];
         Assert.Contains("Op01M04" + state + " (image):", game.Do("press Victory_Menu newGameButton Secret_Operations_Menu", "wait 0.1", "show missions"));
-        Assert.Contains("Battle 2 Locked: inactive", game.Do("press MainMenuManager ChangeMenu battles", "show Battle 2 Locked"));
-        Assert.DoesNotContain("not interactable", game.Do("prefs Tutorial 1", "press Battle_2"));
     }
 
     [Fact]
