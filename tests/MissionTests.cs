@@ -41,8 +41,6 @@ public class MissionTests
 
     static readonly string[] Families = { "Pz38", "Pz3", "Pz4", "Tiger", "VK3001H", "Panther", "SdKfz222" };
 
-    static string F(float v) => v.ToString("0.00", CultureInfo.InvariantCulture);
-
     /// <summary>The vehicles on the field that are not yet burning.</summary>
     static List<Vector2> Vehicles() => Engine.AllObjects()
         .Where(o => Families.Any(f => o.name == f + "(Clone)"))
@@ -75,12 +73,12 @@ public class MissionTests
             if (crate != null && (target == null || target.Value.y > 1))
             {
                 Vector2 c = crate.transform.position;
-                if ((c - aimed).magnitude > 0.15f) { game.Do($"tap {F(c.x)} {F(c.y)}"); aimed = c; }
+                if ((c - aimed).magnitude > 0.15f) { game.Do($"tap {HostRun.F(c.x)} {HostRun.F(c.y)}"); aimed = c; }
             }
             else if (target != null)
             {
                 Vector2 t = target.Value, aim = new Vector2(t.x, Mathf.Max(t.y - 0.1f, -2.5f));
-                if ((aim - aimed).magnitude > 0.15f) { game.Do($"tap {F(aim.x)} {F(aim.y)}"); aimed = aim; }
+                if ((aim - aimed).magnitude > 0.15f) { game.Do($"tap {HostRun.F(aim.x)} {HostRun.F(aim.y)}"); aimed = aim; }
                 Vector2 cross = Where(game, "across_kriz");
                 if (Mathf.Abs(cross.x - t.x) < 0.12f && cross.y - t.y > -0.3f && cross.y - t.y < 0.05f && Time.time > lastShot + 3.1f)
                 {

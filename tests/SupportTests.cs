@@ -148,7 +148,7 @@ public class SupportTests
         string paid = "";
         for (float end = Time.time + 300; Time.time < end && !paid.Contains("Saved Environment Bonus"); paid = game.Do("show Battlefield Info"))
             Defend(game);
-        Assert.True(paid.Contains("Saved Environment Bonus | +170"), game.Do("show Hitpoints Counter", "show GameOver Menu") + Time.time);
+        Assert.Contains("Saved Environment Bonus | +170", paid);
         int before = Controller.score;
         game.Do("wait 10");
         Assert.True(Controller.score >= before + 150, before + " " + Controller.score);
