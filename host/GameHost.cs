@@ -21,6 +21,8 @@ public class GameHost
         Engine.Output = output;
         PlayerPrefs.FilePath = prefsPath;
         UnityEngine.Random.InitState(seed);
+        GooglePlayGames.PlayGamesPlatform.Instance.Scores.Clear();
+        GooglePlayGames.PlayGamesPlatform.Instance.Achievements.Clear();
         Scenes.Register();
     }
 
@@ -39,6 +41,8 @@ public class GameHost
         string[] a = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (a.Length == 0 || a[0].StartsWith("#")) return;
         string rest = line.Trim().Substring(a[0].Length).Trim();
+        // in Unity a new object's Awake and Start run before any input reaches it
+        Engine.StartNew();
         try
         {
             switch (a[0])
@@ -108,6 +112,8 @@ public class GameHost
     /// <summary>A UI button: calls that public method of a script on the active object, as the scene's button would.</summary>
     void Press(string objectName, string method, string arg)
     {
+        // a purchase is had only through the store (buy)
+        if (method == "PurchaseSucces" || method == "PurchaseSwitch") { output.WriteLine(method + " refused: a product is bought through the store (buy PRODUCT)"); return; }
         GameObject go = GameObject.Find(objectName) ?? AllObjects().FirstOrDefault(g => g.activeInHierarchy && g.name.Replace(' ', '_') == objectName);
         if (go == null) { output.WriteLine("No active object: " + objectName); return; }
         Button button = go.GetComponent<Button>();

@@ -381,7 +381,8 @@ public class GameController : MonoBehaviour {
 	/// Drops a support crate at a random point of the battlefield after a paid support call.
 	/// </summary>
 	public void SupportCrate () {
-		Vector3 position = new Vector3(Random.Range(-2.3f, 2.3f), Random.Range(-1f, 3f), -3f);
+		// within the drop zone (y up to 2.5), where the crosshair can take it
+		Vector3 position = new Vector3(Random.Range(-2.3f, 2.3f), Random.Range(-1f, 2.5f), -3f);
 		Instantiate(supportCrate, position, Quaternion.identity);
 	}
 
@@ -460,7 +461,8 @@ public class GameController : MonoBehaviour {
 
 	/// <summary>
 	/// The goal of each Operation First Fire mission, as its texts give it (pauText2). A platoon is
-	/// the 4 tanks that the mission's spawner keeps on the field at most, a big platoon twice that,
+	/// the 4 tanks that the mission's spawner keeps on the field at most (in Op01M10 the 10 tanks
+	/// that its perfect grade counts, so that its grades can be reached), a big platoon twice that,
 	/// and lots of tanks the 31 of the spawner's first part. Op01M01 is won by its tank's retreat.
 	/// </summary>
 	bool MissionGoal (string mission) {
@@ -473,7 +475,7 @@ public class GameController : MonoBehaviour {
 			case "Op01M07": return tanksDestroyed >= 8;
 			case "Op01M08": return ammorackKills >= 10;
 			case "Op01M09": return airstrikeKills >= 10 && damagedByHESHell >= 15;
-			case "Op01M10": return tanksDestroyed >= 4;
+			case "Op01M10": return tanksDestroyed >= 10;
 			case "Op01M11": return tanksDestroyed >= 31;
 			case "Op01M12": return tigerMotorKills >= 10;
 		}

@@ -35,7 +35,8 @@ public class BattleTests
         foreach (GameObject t in GameObject.FindGameObjectsWithTag("Tank")) Object.Destroy(t);
         GameObject prefab = (GameObject)typeof(Create_tank_sc).GetField(slot).GetValue(spawner);
         GameObject v = Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity);
-        v.GetComponent<Pz4_Main_scrpt>().tankSpeed = 0;
+        MonoBehaviour main = v.GetComponents<MonoBehaviour>().First(m => m.GetType().Name.EndsWith("_Main_scrpt"));
+        main.GetType().GetField("tankSpeed").SetValue(main, 0f);
         Engine.Frame();
         v.transform.rotation = Quaternion.identity;
         return v;
@@ -110,6 +111,19 @@ public class BattleTests
         Assert.True(pz4 == null);
         Assert.Equal(1, Controller.tanksDestroyed);
         Assert.NotNull(GameObject.Find("Wreck(Clone)"));
+    }
+
+    [Fact]
+    public void TheSpawnersSuicideVehicleIsABlitzThatAShellKills()
+    {
+        using HostRun game = new HostRun(("Tutorial", 1));
+        game.Do("press MainMenuManager ChangeMenu battles", "press Battle_1");
+        GameObject blitz = Vehicle("tank07", 0, 1);
+        Assert.Equal("Blitz(Clone)", blitz.name);
+        game.Do($"tap 0 {F(blitz.transform.Find("AmmorackHit").position.y)}", "wait 5", "tap 0 -3.6", "wait 9");
+        Assert.True(blitz == null);
+        Assert.Equal(1, Controller.tanksDestroyed);
+        Assert.True(Controller.score >= 50);
     }
 
     [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 public class MenuTests
 {
-    static bool Active(HostRun game, string name) => game.Do("show " + name).StartsWith(name + ": active");
+    static bool Active(HostRun game, string name) => game.Do("show " + name).Split('\n').Any(l => l.StartsWith(name + ": active"));
 
     [Fact]
     public void SubMenusOpenFromMainBackReturnsAndTheMenuPrefReopensOne()
@@ -74,9 +74,22 @@ public class MenuTests
         Assert.Equal('2', game.Str("RankBonus")[4]);
         Assert.Contains("No active object", game.Do("press Bonus_1"));
         Assert.Equal(24, game.Int("Dogtags"));
-        game.Do("key escape", "press New_Rank_Info ActualizeRank");
+        // the promotion popup shows no badge until ActualizeRank, then the player's alone
+        Assert.DoesNotContain("(image):", game.Do("key escape", "show New Rank Info"));
+        string popup = game.Do("press New_Rank_Info ActualizeRank", "show New Rank Info");
+        Assert.Equal(new[] { "  badgeTechnicalSergeant (image): badgeTechnicalSergeant" }, popup.Split('\n').Where(l => l.Contains("(image):")));
         Assert.Contains("ACHIEVEMENT_ID_TECHNICAL_SERGEANT: 100", game.Do("press PlayGames ShowAchievementsUI"));
         Assert.Equal("rank", game.Str("Menu"));
+    }
+
+    [Fact]
+    public void TheGeneralOfArmiesSeesTheTotalScoreBarInsteadOfTheRankProgress()
+    {
+        using HostRun game = new HostRun(("TotalScore", 12000), ("TotalDestroyed", 90));
+        game.BuyInShop("generalofarmies");
+        Assert.DoesNotContain("Exception", game.Do("load Main_Menu", "press MainMenuManager ChangeMenu rank"));
+        Assert.Contains("totalScore: 12000 / 90", game.Do("wait 0.1", "show GOAS Bar"));
+        Assert.False(Active(game, "Rank Progress bar") || Active(game, "Next Rank Badge") || Active(game, "Bonus Icons"));
     }
 
     [Fact]
@@ -225,6 +238,10 @@ public class MenuTests
             Assert.Equal(20, game.Int("Dogtags"));
             game.Do("press Market_Manager HideInfoboxes");
             Assert.False(Active(game, "Infobox Unsuccessful"));
+            // a purchase passes no command but buy: the shop's own PurchaseSucces and the options menu's PurchaseSwitch are refused
+            Assert.Contains("refused", game.Do("press Market_Manager PurchaseSucces ultimatepack"));
+            Assert.Contains("refused", game.Do("press MainMenuManager ChangeMenu options", "press Options_Manager PurchaseSwitch"));
+            Assert.Equal((0, 0, 20), (game.Int("additionalarmor"), game.Int("generalofarmies"), game.Int("Dogtags")));
         }
         using (HostRun game = new HostRun(("language", "czech")))
             Assert.Contains("good07title: Ženista", game.Do("press MainMenuManager ChangeMenu market", "show market"));
@@ -237,6 +254,11 @@ public class MenuTests
         using HostRun game = new HostRun(("Op01M02", 1), ("Op01M03", 3), ("Op01M08", 4), ("cmpgn01", "32100"), ("Tutorial", 1));
         game.Do("press MainMenuManager ChangeMenu missions");
         Assert.True(Active(game, "Op01M02_Unlocked"));
+        // a command typed right after the press reaches the new scene's scripts after their Start
+        game.Do("press MainMenuManager ChangeMenu campaign", "press Campaign_Mission_1", "tap 1 2");
+        Assert.Contains("across_kruh: active at (1.00, 2.00)", game.Do("show across_kruh"));
+        game.Do("load Main_Menu", "press MainMenuManager ChangeMenu missions");
+
         Assert.True(Active(game, "Op01M03_Average"));
         Assert.False(Active(game, "Op01M03_Locked"));
         Assert.True(Active(game, "Op01M04_Locked"));
@@ -252,6 +274,7 @@ public class MenuTests
         game.Do("press Battle_3");
         Assert.Equal(2, game.Int("battle"));
         Assert.Contains("Scene: WavesOT_Mission", game.Do("scene"));
+        Assert.DoesNotContain("Exception", game.Do("press Hitpoints_Counter ChangeIcons"));
 
         game.Do("load Main_Menu", "press MainMenuManager ChangeMenu missions", "press Op01M02_Button");
         Assert.Contains("Scene: Op01M02", game.Do("scene"));

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -39,19 +40,20 @@ public class MissionTests
         game.Do("tap 0 -3.6");
     }
 
-    static readonly string[] Families = { "Pz38", "Pz3", "Pz4", "Tiger", "VK3001H", "Panther", "SdKfz222" };
+    static readonly string[] Families = { "Pz38", "Pz3", "Pz4", "Tiger", "VK3001H", "Panther", "SdKfz222", "Blitz" };
 
     /// <summary>The vehicles on the field that are not yet burning.</summary>
     static List<Vector2> Vehicles() => Engine.AllObjects()
         .Where(o => Families.Any(f => o.name == f + "(Clone)"))
-        .Where(o => o.GetComponents<MonoBehaviour>().First(m => m.GetType().Name.EndsWith("_Main_scrpt")) is MonoBehaviour main && !(bool)main.GetType().GetField("hit").GetValue(main))
+        .Where(o => o.GetComponents<MonoBehaviour>().First(m => m.GetType().Name.EndsWith("_Main_scrpt")) is MonoBehaviour main && !(bool)main.GetType().GetField("hit", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(main))
         .Select(o => (Vector2)o.transform.position).ToList();
 
     /// <summary>Plays the gunner, as a player watching the field: aims the circle at the lowest vehicle and fires
     /// from the rails once the cross is on it, until the victory or the game-over menu shows. With support, the
     /// player also calls a ready airstrike on three vehicles in its path (or two that have stopped to fire), repairs
-    /// the train when it is hit (two hitpoints unarmoured) and picks up the support crates with the circle.</summary>
-    static string Gunner(HostRun game, float seconds, bool support = false)
+    /// the train when it is hit (two hitpoints unarmoured) and picks up the support crates with the circle. With AP,
+    /// the gun fires up the cross's column: the player fires while the cross is under the vehicle.</summary>
+    static string Gunner(HostRun game, float seconds, bool support = false, bool ap = false)
     {
         List<(Vector2 at, float until)> shotAt = new List<(Vector2, float)>();
         float lastShot = -10, end = Time.time + seconds;
@@ -80,11 +82,11 @@ public class MissionTests
                 Vector2 t = target.Value, aim = new Vector2(t.x, Mathf.Max(t.y - 0.1f, -2.5f));
                 if ((aim - aimed).magnitude > 0.15f) { game.Do($"tap {HostRun.F(aim.x)} {HostRun.F(aim.y)}"); aimed = aim; }
                 Vector2 cross = Where(game, "across_kriz");
-                if (Mathf.Abs(cross.x - t.x) < 0.12f && cross.y - t.y > -0.3f && cross.y - t.y < 0.05f && Time.time > lastShot + 3.1f)
+                if (Mathf.Abs(cross.x - t.x) < 0.12f && (ap || cross.y - t.y > -0.3f && cross.y - t.y < 0.05f) && Time.time > lastShot + (ap ? 0 : 3.1f))
                 {
                     game.Do("tap 0 -3.6");
                     lastShot = Time.time;
-                    shotAt.Add((t, Time.time + 10));
+                    if (!ap) shotAt.Add((t, Time.time + 10));
                 }
             }
             game.Do("wait 0.1");
@@ -226,6 +228,21 @@ public class MissionTests
         Assert.Equal(0, game.Int("Op01M04"));
     }
 
+    [Fact]
+    public void Op01M10IsWonByAPlatoonOfTenAndGradedByItsAPKills()
+    {
+        // a player of the seventh rank, whose AP gun fires every 0.2 s
+        using HostRun game = new HostRun(("Op01M09", 3), ("Op01M10", 1), ("Ammo_AP", 400), ("TotalScore", 30000));
+        game.Do("press MainMenuManager ChangeMenu missions", "press Op01M10_Button");
+        Assert.Contains("Goal: Destroy a platoon of tanks.", game.Do("show Pause Menu"));
+        game.Do("press Hitpoints_Counter ChangeIcons", "press Hitpoints_Counter ArmorPiercing");
+        Assert.Contains("Victory Menu: active at (0.00, 0.00)", Gunner(game, 600, ap: true));
+        Assert.Equal(10, HostRun.Controller.tanksDestroyed);
+        // every kill by AP: average, or perfect with the train undamaged
+        Assert.InRange(game.Int("Op01M10"), 3, 4);
+        Assert.Equal(1, game.Int("Op01M11"));
+    }
+
     // ---- the mission rules, through the calls that the game's scripts make on the Game Controller ----
 
     static GameController Controller() => GameObject.Find("Game Controller").GetComponent<GameController>();
@@ -236,7 +253,7 @@ public class MissionTests
     [InlineData("Op01M04", "Pz38", "Airstrike", "Pz38ammorackAirstrike", 10)]
     [InlineData("Op01M05", "Pz3", "mine", "Pz3hullmine", 2)]
     [InlineData("Op01M08", "Pz4", "DetCol", "Pz4ammorackDetCol", 10)]
-    [InlineData("Op01M10", "Pz38", "AP20", "Pz38hullAP20", 4)]
+    [InlineData("Op01M10", "Pz38", "AP20", "Pz38hullAP20", 10)]
     [InlineData("Op01M12", "Tiger", "DetCol", "TigermotorDetCol", 10)]
     public void AMissionIsWonByTheKillThatMeetsItsGoalAndNotByOthers(string mission, string vehicle, string by, string cause, int needed)
     {

@@ -65,12 +65,16 @@ public class StartTests
     public void LanguageSwitchShowsCzechAfterReloadAndMusicToggles()
     {
         using HostRun game = new HostRun();
-        game.Do("press MainMenuManager ChangeMenu options", "press Options_Manager SwitchLanguage czech", "load Main_Menu");
+        foreach ((string on, string off) in new[] { ("ON", "OFF"), ("ZAPNUTÁ", "VYPNUTÁ") })
+        {
+            game.Do("press MainMenuManager ChangeMenu options");
+            Assert.Contains("Music Switch: " + off, game.Do("press Music_Button", "show Music Button"));
+            Assert.Equal(0, game.Int("music"));
+            Assert.Contains("Music Switch: " + on, game.Do("press Music_Button", "show Music Button"));
+            Assert.Equal(1, game.Int("music"));
+            game.Do("press Options_Manager SwitchLanguage czech", "load Main_Menu");
+        }
         Assert.Contains("CELKOVÉ SKÓRE: 0", game.Do("show main"));
-        game.Do("press Music ChangePrefsInMenu");
-        Assert.Equal(0, game.Int("music"));
-        game.Do("press Music ChangePrefsInMenu");
-        Assert.Equal(1, game.Int("music"));
     }
 
     [Fact]

@@ -67,6 +67,11 @@ public class SupportTests
         Assert.Equal(1, Controller.supportCratesIG);
         Assert.Contains("No object", game.Do("show SupportCrate(Clone)"));
         Assert.Matches("ready!|HE Barrage!|Mine dropped!", game.Do("show Battlefield Info"));
+
+        // every crate lands inside the drop zone, where the crosshair reaches
+        Collider2D zone = GameObject.Find("DropzoneF").GetComponent<Collider2D>();
+        for (int i = 0; i < 30; i++) Controller.SupportCrate();
+        Assert.All(Engine.AllObjects().Where(o => o.name == "SupportCrate(Clone)"), c => Assert.True(zone.OverlapPoint(c.transform.position)));
     }
 
     [Fact]
@@ -234,6 +239,10 @@ public class SupportTests
         Assert.Null(GameObject.Find("Medal Single 02"));
         game.Do("press Pause_Menu Unpause", "wait 0.1");
         Assert.Null(GameObject.Find("Medal Single 01"));
+        // Play Games keeps them when the menu sets it up again
+        string shown = game.Do("key escape", "press Pause_Menu newGameButton Main_Menu", "wait 1", "press PlayGames ShowAchievementsUI");
+        Assert.Contains("ACHIEVEMENT_SINGLE_01: 100", shown);
+        Assert.Contains("ACHIEVEMENT_INCREMENTAL_01: 100", shown);
     }
 
     [Fact]

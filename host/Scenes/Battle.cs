@@ -301,7 +301,8 @@ static class BattleScene
         ct.tank04 = Vehicle("Tiger", 0.18f, true, k);
         ct.tank05 = Vehicle("VK3001H", 0.22f, true, k);
         ct.tank06 = Vehicle("Panther", 0.22f, true, k);
-        ct.tank07 = Vehicle("SdKfz222", 0.5f, false, k);
+        // the "suicide" vehicle that the spawner forces in: the Blitz, a truck with no gun that drives at the train
+        ct.tank07 = Vehicle("Blitz", 0.5f, false, k);
 
         GameObject gc = Obj("Game Controller", null, 0, 0, "GameController");
         Sounds(gc, 25);

@@ -33,13 +33,15 @@ static class MainMenuScene
         optionsManager.playGamesManager = playGames;
         optionsManager.googlePlayConnection = global::Build.Text("Google Play Connection", options);
         optionsManager.tutorialSwitchText = global::Build.Text("Tutorial Switch", options);
-        optionsManager.musicSwitchText = global::Build.Text("Music Switch", options);
         optionsManager.purchaseSwitchText = global::Build.Text("Purchase Switch", options);
         optionsManager.credits = global::Build.Text("Credits", options);
 
         GameObject music = global::Build.Obj("Music");
         music.AddComponent<AudioSource>();
-        global::Build.Add<music_manager_script>(music);
+        music_manager_script musicManager = global::Build.Add<music_manager_script>(music);
+        // the options menu's music button switches the music and its label
+        Button musicButton = Button("Music Button", options, () => { musicManager.ChangePrefsInMenu(); optionsManager.MusicButtonTextSwitch(); });
+        optionsManager.musicSwitchText = global::Build.Text("Music Switch", musicButton.gameObject);
 
         global::Build.Add<UnityAdsButton>(global::Build.Obj("Ads"));
 
@@ -130,11 +132,11 @@ static class MainMenuScene
         reward.rewardProgressBar = Obj("Reward Progress", main).AddComponent<Image>().gameObject;
         reward.systemTools = systemTools;
 
-        // the promotion popup: one badge per rank
+        // the promotion popup: one badge per rank, hidden until ActualizeRank shows the player's
         NewRankInfo info = Ui(Add<NewRankInfo>(Obj("New Rank Info", main)));
         info.rankClass = rankClass;
         foreach (FieldInfo f in typeof(NewRankInfo).GetFields())
-            if (f.FieldType == typeof(GameObject) && f.Name.StartsWith("badge")) f.SetValue(info, Picture(Obj(f.Name, info.gameObject)));
+            if (f.FieldType == typeof(GameObject) && f.Name.StartsWith("badge")) f.SetValue(info, Picture(global::Build.Hidden(f.Name, info.gameObject)));
     }
 
     // ---- rank: title, badge, progress, next rank, abilities, bonus icons, medals ----
@@ -175,9 +177,6 @@ static class MainMenuScene
             Set(manager, "bonusIco" + n, icon);
         }
         for (int n = 1; n <= 9; n++) Set(manager, "bonusIcoPosition" + n, Obj("Bonus Position " + n, icons, n - 5));
-        Goas_switch goas = Add<Goas_switch>(Obj("GOAS Switch", rank));
-        goas.barGOAS = manager.barGOAS;
-        goas.bonusIcons = icons;
 
         Abilities abilities = Ui(Add<Abilities>(Obj("Abilities", manager.abilityWindow, tag: "Abilities")));
         abilities.rankClassObject = rankClass;

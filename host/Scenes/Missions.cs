@@ -146,17 +146,18 @@ static class MissionScenes
         }
     }
 
-    /// <summary>The battle's tanks handed to a mission's own spawner (tank01 ... tank07), swapped where the mission
-    /// needs another vehicle on a slot that its table draws often.</summary>
+    /// <summary>The battle's tanks handed to a mission's own spawner (tank01 ... tank06, and the SdKfz222 armoured car
+    /// on tank07), swapped where the mission needs another vehicle on a slot that its table draws often.</summary>
     static void Spawner(string type, int swapA = 0, int swapB = 0)
     {
         GameObject constructor = GameObject.Find("Tank Constructor");
         Create_tank_sc waves = constructor.GetComponent<Create_tank_sc>();
         Component spawner = constructor.AddComponent(Game.GetType(type, true));
+        GameObject sdKfz222 = BattleScene.Vehicle("SdKfz222", 0.5f, false, BattleScene.MakeKit());
         for (int i = 1; i <= 7; i++)
         {
             int from = i == swapA ? swapB : i == swapB ? swapA : i;
-            Set(spawner, "tank0" + i, typeof(Create_tank_sc).GetField("tank0" + from).GetValue(waves));
+            Set(spawner, "tank0" + i, from == 7 ? sdKfz222 : typeof(Create_tank_sc).GetField("tank0" + from).GetValue(waves));
         }
     }
 

@@ -1,6 +1,6 @@
 // Stand-in for the Google Play Games plugin (a sign-in service): PlayGamesPlatform is the social platform. Sign-in
 // answers as a local player, unless the setting GPGS_SIGNIN is "fail"; scores, achievement progress and increments
-// are kept for the run, and ShowLeaderboardUI / ShowAchievementsUI print them.
+// are kept for the run (across InitializeInstance), and ShowLeaderboardUI / ShowAchievementsUI print them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,12 +27,17 @@ namespace GooglePlayGames
         public static PlayGamesPlatform Instance { get; private set; } = new PlayGamesPlatform(new PlayGamesClientConfiguration());
         readonly PlayGamesLocalUser user = new PlayGamesLocalUser();
         /// <summary>Best score per leaderboard, and progress (percent or steps) per achievement, for this run.</summary>
-        public readonly Dictionary<string, long> Scores = new Dictionary<string, long>();
-        public readonly Dictionary<string, double> Achievements = new Dictionary<string, double>();
+        public readonly Dictionary<string, long> Scores;
+        public readonly Dictionary<string, double> Achievements;
 
-        PlayGamesPlatform(PlayGamesClientConfiguration config) { }
+        PlayGamesPlatform(PlayGamesClientConfiguration config, PlayGamesPlatform kept = null)
+        {
+            Scores = kept?.Scores ?? new Dictionary<string, long>();
+            Achievements = kept?.Achievements ?? new Dictionary<string, double>();
+        }
 
-        public static void InitializeInstance(PlayGamesClientConfiguration config) => Instance = new PlayGamesPlatform(config);
+        /// <summary>A new instance; the service keeps what was reported before it.</summary>
+        public static void InitializeInstance(PlayGamesClientConfiguration config) => Instance = new PlayGamesPlatform(config, Instance);
         public static PlayGamesPlatform Activate() { Social.Active = Instance; return Instance; }
 
         public ILocalUser localUser => user;

@@ -156,8 +156,7 @@ namespace UnityEngine
         {
             Time.Advance(FrameTime);
             List<MonoBehaviour> live = Live();
-            foreach (MonoBehaviour mb in live)
-                if (!mb.started && mb.awoken && Alive(mb)) { mb.started = true; Send(mb, "Start"); }
+            StartNew(live);
             Triggers();
             foreach (MonoBehaviour mb in live) if (mb.started && Alive(mb)) Send(mb, "Update");
             RunCoroutines();
@@ -169,6 +168,15 @@ namespace UnityEngine
             RunDestroys();
             PlayerPrefs.Flush();
             if (pendingScene != null) { string s = pendingScene; pendingScene = null; LoadScene(s); }
+        }
+
+        /// <summary>Start for the scripts that have not had it: a new object's Start runs before any input reaches it.</summary>
+        public static void StartNew() => StartNew(Live());
+
+        static void StartNew(List<MonoBehaviour> live)
+        {
+            foreach (MonoBehaviour mb in live)
+                if (!mb.started && mb.awoken && Alive(mb)) { mb.started = true; Send(mb, "Start"); }
         }
 
         static bool Alive(MonoBehaviour mb) => !mb.destroyed && mb.enabled && mb.owner.activeInHierarchy;
