@@ -27,21 +27,6 @@ public class BattleTests
         return seen;
     }
 
-    /// <summary>A vehicle of the scene's spawner (tank01..tank07) standing at a point; the spawner is stopped.</summary>
-    static GameObject Vehicle(string slot, float x, float y)
-    {
-        Create_tank_sc spawner = GameObject.FindWithTag("tankconstructor").GetComponent<Create_tank_sc>();
-        spawner.enabled = false;
-        foreach (GameObject t in GameObject.FindGameObjectsWithTag("Tank")) Object.Destroy(t);
-        GameObject prefab = (GameObject)typeof(Create_tank_sc).GetField(slot).GetValue(spawner);
-        GameObject v = Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity);
-        MonoBehaviour main = v.GetComponents<MonoBehaviour>().First(m => m.GetType().Name.EndsWith("_Main_scrpt"));
-        main.GetType().GetField("tankSpeed").SetValue(main, 0f);
-        Engine.Frame();
-        v.transform.rotation = Quaternion.identity;
-        return v;
-    }
-
     /// <summary>A blast of one of the train's guns at a hit zone of the vehicle.</summary>
     static void Blast(HostRun game, GameObject blast, GameObject vehicle, string zone)
     {

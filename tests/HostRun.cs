@@ -2,6 +2,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -48,6 +49,22 @@ sealed class HostRun : IDisposable
 
     /// <summary>A number as the typed commands take it.</summary>
     public static string F(float v) => v.ToString("0.00", CultureInfo.InvariantCulture);
+
+    /// <summary>A vehicle of the spawner (tank01 Pz38 .. tank07 Blitz) at a point, at the given speed; the spawner
+    /// is stopped and the field cleared.</summary>
+    public static GameObject Vehicle(string slot, float x, float y, float speed = 0)
+    {
+        Create_tank_sc spawner = GameObject.FindWithTag("tankconstructor").GetComponent<Create_tank_sc>();
+        spawner.enabled = false;
+        foreach (GameObject t in GameObject.FindGameObjectsWithTag("Tank")) UnityEngine.Object.Destroy(t);
+        GameObject prefab = (GameObject)typeof(Create_tank_sc).GetField(slot).GetValue(spawner);
+        GameObject v = UnityEngine.Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity);
+        MonoBehaviour main = v.GetComponents<MonoBehaviour>().First(m => m.GetType().Name.EndsWith("_Main_scrpt"));
+        main.GetType().GetField("tankSpeed").SetValue(main, speed);
+        Engine.Frame();
+        v.transform.rotation = Quaternion.identity;
+        return v;
+    }
 
     public static GameController Controller => GameObject.FindWithTag("GameController").GetComponent<GameController>();
 

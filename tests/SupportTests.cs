@@ -10,22 +10,6 @@ using static HostRun;
 
 public class SupportTests
 {
-    /// <summary>A vehicle of the spawner (tank01 Pz38 .. tank07 SdKfz222) at a point, at the given speed; the spawner
-    /// is stopped and the field cleared.</summary>
-    static GameObject Vehicle(string slot, float x, float y, float speed = 0)
-    {
-        Create_tank_sc spawner = GameObject.FindWithTag("tankconstructor").GetComponent<Create_tank_sc>();
-        spawner.enabled = false;
-        foreach (GameObject t in GameObject.FindGameObjectsWithTag("Tank")) Object.Destroy(t);
-        GameObject prefab = (GameObject)typeof(Create_tank_sc).GetField(slot).GetValue(spawner);
-        GameObject v = Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity);
-        MonoBehaviour main = v.GetComponents<MonoBehaviour>().First(m => m.GetType().Name.EndsWith("_Main_scrpt"));
-        main.GetType().GetField("tankSpeed").SetValue(main, speed);
-        Engine.Frame();
-        v.transform.rotation = Quaternion.identity;
-        return v;
-    }
-
     static void Blast(HostRun game, GameObject blast, Vector3 at)
     {
         Object.Instantiate(blast, at, Quaternion.identity);
