@@ -245,8 +245,6 @@ public class MissionTests
 
     // ---- the mission rules, through the calls that the game's scripts make on the Game Controller ----
 
-    static GameController Controller() => GameObject.Find("Game Controller").GetComponent<GameController>();
-
     static bool Won(HostRun game) => game.Do("wait 0.1", "show Victory Menu").Contains("Victory Menu: active at (0.00, 0.00)");
 
     [Theory]
@@ -259,7 +257,7 @@ public class MissionTests
     {
         using HostRun game = new HostRun((mission, 1));
         game.Do("load " + mission);
-        GameController g = Controller();
+        GameController g = HostRun.Controller;
         if (mission != "Op01M10")
         {
             // plain gun kills of other parts and vehicles do not count
@@ -282,7 +280,7 @@ public class MissionTests
     {
         using HostRun game = new HostRun(("Op01M04", 1));
         game.Do("load Op01M04", "wait 0.1");
-        GameController g = Controller();
+        GameController g = HostRun.Controller;
         for (int i = 0; i < crates; i++) g.ChooseSupport(new Vector3(0, 1, 0));
         if (hit) g.UpdateHitpoints(--GameObject.Find("Armored Train").GetComponent<Train_Move_sc>().hitpoints);
         for (int i = 0; i < 10; i++) g.TanksDestroyed("Pz38", "Airstrike", new List<string> { "Pz38ammorackAirstrike" });
@@ -297,13 +295,13 @@ public class MissionTests
     {
         using HostRun game = new HostRun(("Op01M01", 1), ("Op01M02", 3));
         game.Do("load Op01M01", "wait 0.1");
-        Controller().MissionVictory("Op01M01");
+        HostRun.Controller.MissionVictory("Op01M01");
         Assert.True(Won(game));
         Assert.Equal(3, game.Int("Op01M01"));
         Assert.Equal(3, game.Int("Op01M02"));
         game.Do("load Op01M01", "wait 0.1");
-        Controller().UpdateHitpoints(--GameObject.Find("Armored Train").GetComponent<Train_Move_sc>().hitpoints);
-        Controller().MissionVictory("Op01M01");
+        HostRun.Controller.UpdateHitpoints(--GameObject.Find("Armored Train").GetComponent<Train_Move_sc>().hitpoints);
+        HostRun.Controller.MissionVictory("Op01M01");
         Assert.True(Won(game));
         Assert.Equal(3, game.Int("Op01M01"));
     }
