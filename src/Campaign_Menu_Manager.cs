@@ -47,7 +47,7 @@ public class Campaign_Menu_Manager : MonoBehaviour {
 		gameController.unpaused = true;
 	}
 
-	public void ShowAd(string zone = "rewardedVideoZone "){
+	public void ShowAd(string zone = "rewardedVideoZone"){
 		ShowOptions options = new ShowOptions();
 		options.resultCallback = HandleShowResult;
 		Advertisement.Show(zone, options);
