@@ -107,7 +107,7 @@ public class Enviromanager_01 : MonoBehaviour {
 				part4HP--;
 			}
 			//Softpart1 Destruction
-			if(partName == "Softpart1" && part1HP < 1 && coll.tag != "TankProjectile"){
+			if(partName == "Softpart1" && part1HP < 1 && part1 != null && coll.tag != "TankProjectile"){
 				if(demolition != null){
 					Instantiate(demolition, part1.transform.position, part1.transform.rotation);
 				}
