@@ -58,7 +58,7 @@ public class PauseMenu_scrpt : MonoBehaviour {
         gameController.unpaused = true;
     }
 
-    public void ShowAd(string zone = "rewardedVideoZone ")
+    public void ShowAd(string zone = "rewardedVideoZone")
     {
         ShowOptions options = new ShowOptions();
         options.resultCallback = HandleShowResult;

@@ -335,7 +335,7 @@ public class RareCrate_script : MonoBehaviour
     /// Starting an ad while the timer runs cancels the timer, but only when
     /// System_Tools_Scripts.InternetCheck returns true.
     /// </summary>
-    public void ShowAd(string zone = "rewardedVideoZone ")
+    public void ShowAd(string zone = "rewardedVideoZone")
     {
         sounds[6].Play();
         if (opening == 1 && systemTools.GetComponent<System_Tools_Scripts>().InternetCheck())
