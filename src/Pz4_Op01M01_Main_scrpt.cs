@@ -100,7 +100,7 @@ public class Pz4_Op01M01_Main_scrpt : MonoBehaviour
     {
         // With no ammo left the tank turns round once and heads for y 6; tankGoBack keeps this
         // from running again.
-        if (GameObject.Find("Pz4_Op01M01_Turret").GetComponent<Pz4_Op01M01_Turret_scrpt>().ammoOp01M01 <= 0 && tankGoBack == false)
+        if (gameObject.GetComponentInChildren<Pz4_Op01M01_Turret_scrpt>().ammoOp01M01 <= 0 && tankGoBack == false)
         {
             tankOnMove = true;
             slowdown = false;
