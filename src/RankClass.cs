@@ -292,7 +292,7 @@ public class RankClass : MonoBehaviour {
 			return binaryRange;
 		}
 		//если нет других предложений - вернёт то, что записано здесь
-		int[] other = new int [1];
+		int[] other = new int [2];
 		return other;
 	}
 	
