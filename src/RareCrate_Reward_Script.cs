@@ -33,7 +33,7 @@ public class RareCrate_Reward_Script : MonoBehaviour {
 	void Update () {
 		if(systemTools.GetComponent<System_Tools_Scripts>().TimeForReward()){
 			/*IF IS TIME FOR A NEW REWARD, ENABLE THE BUTTON AND SHOW THE SIGNAL TO TAKE REWARD AND UPDATE THE TEXT TO "Take Your Reward!"*/
-			crateButtonReward.GetComponent<Button>().interactable= true;
+			crateButtonReward.GetComponent<Button>().interactable= !fillRewardBar;
 			rewardEffect.SetActive (true);
 
 			if(language == "czech"){

@@ -153,6 +153,7 @@ public class MenuTests
         Assert.Contains("rewardText: Take Your Reward!", game.Do("show main"));
         game.Do("press Crate_Reward_Button", "wait 1.5");
         Assert.Equal(4, game.Int("Rarecrates"));
+        Assert.Contains("not interactable", game.Do("press Crate_Reward_Button"));
         Assert.Contains("rewardText: 05:59:5", game.Do("show main"));
         DateTime next = DateTime.FromBinary(long.Parse(game.Str("crateRewardTime")));
         Assert.InRange((next - DateTime.Now).TotalHours, 5.99, 6.0);
