@@ -80,9 +80,9 @@ public class SdKfz222_turret : MonoBehaviour {
                 Quaternion qTo3 = Quaternion.AngleAxis(whereToShot, Vector3.forward);
                 transform.rotation = Quaternion.Slerp(transform.rotation, qTo3, turretSpeed * Time.deltaTime);
 
-                // Euler z is in the range 0 to 360, so a gap across 0/360 never falls within 1
-                // degree, and the turret keeps turning without firing.
-                float angleDiff = transform.rotation.eulerAngles.z - qTo3.eulerAngles.z;
+                // Euler z is in the range 0 to 360, so the gap is measured as the shortest signed
+                // angle, which also handles a gap across 0/360.
+                float angleDiff = Mathf.DeltaAngle(transform.rotation.eulerAngles.z, qTo3.eulerAngles.z);
                 if (Mathf.Abs(angleDiff) <= 1f)
                 {
                     canonFire = true;
