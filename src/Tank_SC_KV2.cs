@@ -47,8 +47,8 @@ public class Tank_SC_KV2 : MonoBehaviour {
 			Debug.Log("TANK TURRET WAS HIT!");
 			turretHP--;
 			// Every hit slows the tank by 0.001; after five hits from 0.005 speed reaches zero,
-			// and further hits make it negative, moving it upward.
-			tankSpeed = tankSpeed-0.001f;
+			// where it stays.
+			tankSpeed = Mathf.Max(0f, tankSpeed-0.001f);
 			if (turretHP > 0) {
 				Instantiate(Smoke, transform.position, transform.rotation);
 			} else {
@@ -59,7 +59,7 @@ public class Tank_SC_KV2 : MonoBehaviour {
 		if (motorHit) {
 			Debug.Log("TANK MOTOR WAS HIT!");
 			motorHP--;
-			tankSpeed = tankSpeed-0.001f;
+			tankSpeed = Mathf.Max(0f, tankSpeed-0.001f);
 			if (motorHP > 0) {
 				Instantiate(Smoke, transform.position, transform.rotation);
 			} else {
@@ -70,7 +70,7 @@ public class Tank_SC_KV2 : MonoBehaviour {
 		if (hullHit) {
 			Debug.Log("TANK HULL WAS HIT!");
 			hullHP--;
-			tankSpeed = tankSpeed-0.001f;
+			tankSpeed = Mathf.Max(0f, tankSpeed-0.001f);
 			if (hullHP > 0) {
 				Instantiate(Smoke, transform.position, transform.rotation);
 			} else {
@@ -81,7 +81,7 @@ public class Tank_SC_KV2 : MonoBehaviour {
 		if (leftTracktHit) {
 			Debug.Log("TANK LEFT TRACK WAS HIT!");
 			leftTrackHP--;
-			tankSpeed = tankSpeed-0.001f;
+			tankSpeed = Mathf.Max(0f, tankSpeed-0.001f);
 			if (leftTrackHP > 0) {
 				Instantiate(Smoke, transform.position, transform.rotation);
 			} else {
@@ -94,7 +94,7 @@ public class Tank_SC_KV2 : MonoBehaviour {
 		if (rightTrackHit) {
 			Debug.Log("TANK RIGHT TRACK WAS HIT!");
 			rightTrackHP--;
-			tankSpeed = tankSpeed-0.001f;
+			tankSpeed = Mathf.Max(0f, tankSpeed-0.001f);
 			if (rightTrackHP > 0) {
 				Instantiate(Smoke, transform.position, transform.rotation);
 			} else {
