@@ -44,7 +44,7 @@ public class Text_Manager_Shop : MonoBehaviour{
         aPBuyText.text = "KUP 30\nza 6 Dogtagů";
         aPSellText.text = "PRODEJ 30\nza 3 Dogtagy";
         flamesBuyText.text = "KUP 1\nza 6 Dogtagů";
-        flamesSellText.text = "PRODEJ 6\nza 4 Dogtagy";
+        flamesSellText.text = "PRODEJ 1\nza 4 Dogtagy";
 
       }
   }//end start
