@@ -65,9 +65,9 @@ public class VK3001H_Turret_scrpt : MonoBehaviour {
 
 			transform.rotation = Quaternion.Slerp(transform.rotation, whereToFire, turretSpeed * Time.deltaTime);
 
-			// Euler angles wrap at 0 and 360, so two aims close to 0 can differ by nearly 360 here
-			// and not count as aligned.
-			float miriUhel = transform.rotation.eulerAngles.z - whereToFire.eulerAngles.z;
+			// Euler angles wrap at 0 and 360, so the difference is taken as the shortest signed
+			// angle between the two aims.
+			float miriUhel = Mathf.DeltaAngle(whereToFire.eulerAngles.z, transform.rotation.eulerAngles.z);
 			if(Mathf.Abs(miriUhel) <= 1.0f){
 				canonFire = true;
 				// After firing, the tank stays stopped for 2 seconds, and the next shot waits at
