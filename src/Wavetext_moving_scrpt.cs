@@ -24,7 +24,7 @@ public class Wavetext_moving_scrpt : MonoBehaviour {
             // from outside this class.
             transform.position = Vector2.MoveTowards(transform.position, endPosition, 0.005f * Time.deltaTime);
         }
-        if (transform.position.x >= endPosition.x)
+        if (transform.position.x <= endPosition.x)
         {
             Debug.Log("napis Wave je na MISTE");
             transform.position = startPosition;
