@@ -82,9 +82,9 @@ public class Panther_Turret_scrpt : MonoBehaviour {
 			
 			transform.rotation = Quaternion.Slerp (transform.rotation, toRot, turretSpeed * Time.deltaTime);
 
-			// Euler z lies in 0 to 360, so near the wrap (359 against 1) the difference is about
-			// 358 and the turret waits for a later frame.
-			float difRot = transform.rotation.eulerAngles.z - toRot.eulerAngles.z;
+			// Euler z lies in 0 to 360, so the difference is taken as the shortest signed angle,
+			// which also holds near the wrap (359 against 1).
+			float difRot = Mathf.DeltaAngle(toRot.eulerAngles.z, transform.rotation.eulerAngles.z);
 			
 			if(Mathf.Abs(difRot) <= 1.0f) {
 				

@@ -74,9 +74,9 @@ public class Pz3_Turret_scrpt : MonoBehaviour {
 		if (tankFiring && !burningTank && !waitAfterFire) {
 			Quaternion whereToLook = Quaternion.AngleAxis (whereToShot, Vector3.forward);
 			transform.rotation = Quaternion.Slerp (transform.rotation, whereToLook, turretSpeed * Time.deltaTime);
-			// Euler z lies in 0..360, so near the wrap point the difference can be close to 360
-			// and the shot waits until Slerp settles.
-			float diffAngle = transform.rotation.eulerAngles.z - whereToLook.eulerAngles.z;
+			// Euler z lies in 0..360, so the difference is taken as the shortest signed angle,
+			// which also holds near the wrap point.
+			float diffAngle = Mathf.DeltaAngle(whereToLook.eulerAngles.z, transform.rotation.eulerAngles.z);
 			if (Mathf.Abs (diffAngle) <= 1) {
 				canonFire = true;
 				// Hold position 2 seconds after the shot, then allow the next shot no sooner than

@@ -86,9 +86,8 @@ public class Pz4_Op01M01_Turret_scrpt : MonoBehaviour {
             Quaternion rotation = Quaternion.AngleAxis(whereToShot, Vector3.forward);
             transform.rotation = Quaternion.Slerp(transform.rotation, rotation, turretSpeed * Time.deltaTime); //hlaveň se natáčí k cíli
 
-            // A plain difference of euler angles; near 0/360 it can be about 360 even when the
-            // angles are close, so that shot waits.
-            float angleDifference = transform.rotation.eulerAngles.z - rotation.eulerAngles.z; //rozdíl úhlů je aby tank vystřelil dříve než dosáhne svého úhlu - tzn., že mi není jedno jak moc rychlý je tank
+            // The shortest signed angle between the euler angles, so it also holds near 0/360.
+            float angleDifference = Mathf.DeltaAngle(rotation.eulerAngles.z, transform.rotation.eulerAngles.z); //rozdíl úhlů je aby tank vystřelil dříve než dosáhne svého úhlu - tzn., že mi není jedno jak moc rychlý je tank
             // Within 1 degree counts as aimed; the Slerp slows near the end, so waiting for an
             // exact match would delay the shot.
             if (Mathf.Abs(angleDifference) <= 1)

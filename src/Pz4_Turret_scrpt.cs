@@ -86,7 +86,7 @@ public class Pz4_Turret_scrpt : MonoBehaviour {
         {
             Quaternion turretTankTarget = Quaternion.AngleAxis(whereToShot, Vector3.forward);
             transform.rotation = Quaternion.Slerp(transform.rotation, turretTankTarget, turretSpeed * Time.deltaTime);
-            float tTarget = transform.rotation.eulerAngles.z - turretTankTarget.eulerAngles.z;
+            float tTarget = Mathf.DeltaAngle(turretTankTarget.eulerAngles.z, transform.rotation.eulerAngles.z);
             // The shell is released once the turret is within one degree of the aim; the Slerp
             // never fully reaches the target, so the check cannot be an exact match.
             if (Mathf.Abs(tTarget) <=1f)

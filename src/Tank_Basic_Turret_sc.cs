@@ -69,7 +69,7 @@ public class Tank_Basic_Turret_sc : MonoBehaviour {
 			transform.rotation = Quaternion.Slerp (transform.rotation, destRotation, turretSpeed * Time.deltaTime);
 
 			//angle between turret and player train and if is enough law => FIRE
-			float angle = transform.rotation.eulerAngles.z - destRotation.eulerAngles.z;
+			float angle = Mathf.DeltaAngle(destRotation.eulerAngles.z, transform.rotation.eulerAngles.z);
 			if (Mathf.Abs (angle) <= 1f) {
 				//make fire
 				canonFire = true;

@@ -69,9 +69,9 @@ public class Tiger_Turret_scrpt : MonoBehaviour {
 		{
 			Quaternion desiredRotation = Quaternion.AngleAxis (whereToShot, Vector3.forward);
 			transform.rotation = Quaternion.Slerp (transform.rotation, desiredRotation, (turretSpeed * Time.deltaTime));
-			// Euler angles lie in 0 to 360, so near the wrap point the difference can read close
-			// to 360 and firing waits until both sides match within a degree.
-			float deltaAngle = transform.rotation.eulerAngles.z - desiredRotation.eulerAngles.z;
+			// Euler angles lie in 0 to 360, so the difference is taken as the shortest signed
+			// angle, which also holds near the wrap point.
+			float deltaAngle = Mathf.DeltaAngle(desiredRotation.eulerAngles.z, transform.rotation.eulerAngles.z);
 			if (Mathf.Abs (deltaAngle) <= 1) {
 				canonFire = true;
 				// After firing the tank stays put 2 seconds and cannot start another shot for 15.

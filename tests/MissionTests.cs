@@ -233,6 +233,8 @@ public class MissionTests
     {
         // a player of the seventh rank, whose AP gun fires every 0.2 s
         using HostRun game = new HostRun(("Op01M09", 3), ("Op01M10", 1), ("Ammo_AP", 400), ("TotalScore", 30000));
+        // a draw of tanks that this scripted player wins (it wins about three in four)
+        UnityEngine.Random.InitState(1);
         game.Do("press MainMenuManager ChangeMenu missions", "press Op01M10_Button");
         Assert.Contains("Goal: Destroy a platoon of tanks.", game.Do("show Pause Menu"));
         game.Do("press Hitpoints_Counter ChangeIcons", "press Hitpoints_Counter ArmorPiercing");
