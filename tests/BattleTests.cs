@@ -1,4 +1,4 @@
-// Issue 4's jobs through the host in the WavesOT_Mission scene: waves, the train, the guns, hits, kills and score.
+// The jobs through the host in the WavesOT_Mission scene: waves, the train, the guns, hits, kills and score.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;

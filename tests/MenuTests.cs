@@ -1,4 +1,4 @@
-// Issue 3's jobs through the host: navigation, counters, rank, medals, rare crates, shop, campaign, missions and
+// The jobs through the host: navigation, counters, rank, medals, rare crates, shop, campaign, missions and
 // battles; then the rules they rest on (rank bonuses, medal claims, crate rewards and unlocks, the crate timer).
 using System;
 using System.Linq;

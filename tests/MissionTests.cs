@@ -1,4 +1,4 @@
-// Issue 6's jobs through the host: the campaign mission, the missions of Operation First Fire and the tutorial;
+// The jobs through the host: the campaign mission, the missions of Operation First Fire and the tutorial;
 // then the mission rules (goal met, grades, unlocks).
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Issue 7's job through the host: the prototype player tank against the "Experimental" enemy.
+// The job through the host: the prototype player tank against the "Experimental" enemy.
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;

@@ -1,4 +1,4 @@
-// Issue 2's jobs through the host: first launch and totals, Google Play Games, options, the ads button.
+// The jobs through the host: first launch and totals, Google Play Games, options, the ads button.
 using System;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Issue 5's jobs through the host in the WavesOT_Mission scene: crates, support calls, the battlefield and its
+// The jobs through the host in the WavesOT_Mission scene: crates, support calls, the battlefield and its
 // buildings, pause and totals, medals; then the rules they rest on.
 using System.Globalization;
 using System.Linq;
