@@ -66,8 +66,8 @@ if (Input.GetMouseButtonDown(0) && canFire == true && gameController.inPause == 
 		ammo_AP_scrpt--;
 		PlayerPrefs.SetInt("Ammo_AP", ammo_AP_scrpt);
 		// The reload bar appears at the object tagged "crosshair_cross", not at the gun.
-		GameObject ScopeTXT = GameObject.FindGameObjectWithTag ("crosshair_cross");
-		Instantiate(ReloadBar, ScopeTXT.transform.position, ScopeTXT.transform.rotation);
+		GameObject crosshair = GameObject.FindGameObjectWithTag ("crosshair_cross");
+		Instantiate(ReloadBar, crosshair.transform.position, crosshair.transform.rotation);
 		gameController.Counter("ammoap", 1);
 		}
 	// Tested after the decrement, so firing the last shell also shows the out-of-ammo text on the

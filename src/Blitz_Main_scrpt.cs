@@ -203,8 +203,8 @@ public class Blitz_Main_scrpt : MonoBehaviour {
 	
 	private void Remover(){
 		// Passing below the remover object breaches the train and removes the tank with no score.
-		Vector3 trainPosition = GameObject.Find("Tank Remover").transform.position;
-		if (transform.position.y < trainPosition.y){
+		Vector3 removerPosition = GameObject.Find("Tank Remover").transform.position;
+		if (transform.position.y < removerPosition.y){
 		Train_Move_sc script = GameObject.Find("Armored Train").GetComponent<Train_Move_sc>();
 		script.tankBreached = true;
 		Destroy(gameObject);}

@@ -88,9 +88,9 @@ public class Create_tank_Op01M08_scrpt : MonoBehaviour
 		if (Time.time > nextTank || tanks.Length < 2)	// protoze inicializace Time.time=0 promena nextTank je aktualizovana po volani teto podminky
 		{
 			int aTrainObjectHits; // slouzi k uchovani skore aby kod pokud se spusti v jedne scene scene se stejnym nazvem hledaneho objektu
-			var fred = GameObject.Find("Armored Train");
+			var armoredTrain = GameObject.Find("Armored Train");
 			// Spawning stops once the train's hitpoints reach 0 or below.
-			aTrainObjectHits = fred.GetComponent<Train_Move_sc>().hitpoints;
+			aTrainObjectHits = armoredTrain.GetComponent<Train_Move_sc>().hitpoints;
 			if (aTrainObjectHits > 0)
 			{
 				// At or above the cap no new X is drawn. randomXAxis then still equals

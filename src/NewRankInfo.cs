@@ -171,9 +171,9 @@ public class NewRankInfo : MonoBehaviour {
 		}
 
 
-		string germanRank = rankClass.GetComponent<RankClass> ().RankByLanguage (PlayerPrefs.GetInt ("TotalScore"), rank,	language);
-		germanRank = germanRank.Replace ("\n", " ");
-		rankName.text = germanRank;
+		string localizedRank = rankClass.GetComponent<RankClass> ().RankByLanguage (PlayerPrefs.GetInt ("TotalScore"), rank,	language);
+		localizedRank = localizedRank.Replace ("\n", " ");
+		rankName.text = localizedRank;
 
 		if (language == "czech") {
 			text2.text = "GRATULUJEME";

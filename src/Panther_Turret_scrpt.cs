@@ -29,9 +29,9 @@ public class Panther_Turret_scrpt : MonoBehaviour {
 	void Update() {
 
 
-		var j = transform.parent.GetComponent<Panther_Main_scrpt>();
-		bool b = j._ImOnFire;
-		Vector3 dest = j.tankDestination;
+		var tankMainScrpt = transform.parent.GetComponent<Panther_Main_scrpt>();
+		bool imOnFire = tankMainScrpt._ImOnFire;
+		Vector3 dest = tankMainScrpt.tankDestination;
 		// Atan2 of (self minus target) points away from the target; the minus 90 turns that into a
 		// z rotation for a sprite drawn facing up.
 		whereToGo = Mathf.Atan2(transform.position.y - dest.y, transform.position.x - dest.x)*180/	Mathf.PI - 90;
@@ -49,11 +49,10 @@ public class Panther_Turret_scrpt : MonoBehaviour {
 
 							// A moving tank stops to fire on a roll of 4 to 6 (half the time); a
 							// halted tank always fires. A failed roll waits 10 seconds.
-							if(dice > 3 || j.tankOnMove == false) {
+							if(dice > 3 || tankMainScrpt.tankOnMove == false) {
 								tankFiring = true;
 
-								var k = transform.parent.GetComponent<Panther_Main_scrpt>();
-								k.tankOnMove = false;
+								tankMainScrpt.tankOnMove = false;
 								trainPosition = GameObject.Find("Armored Train").transform.position ;
 								// The train position is sampled once here, so the shot goes where
 								// the train was when aiming began.
@@ -68,7 +67,7 @@ public class Panther_Turret_scrpt : MonoBehaviour {
 			}
 		}
 
-		if (!tankFiring && !b) {
+		if (!tankFiring && !imOnFire) {
 			whereToGo = Mathf.Atan2(transform.position.y - dest.y, transform.position.x - dest.x)*180/	Mathf.PI - 90;
 
 			Quaternion toRot = Quaternion.AngleAxis (whereToGo, Vector3.forward);
@@ -76,7 +75,7 @@ public class Panther_Turret_scrpt : MonoBehaviour {
 			transform.rotation = Quaternion.Slerp (transform.rotation, toRot, turretSpeed * Time.deltaTime);
 		}
 
-		if (tankFiring && !b && !waitAfterFire) {
+		if (tankFiring && !imOnFire && !waitAfterFire) {
 
 			Quaternion toRot = Quaternion.AngleAxis (whereToShot, Vector3.forward);
 			
@@ -101,8 +100,7 @@ public class Panther_Turret_scrpt : MonoBehaviour {
 
 		if (whenCanGo < Time.time && waitAfterFire == true) {
 
-			var g = transform.parent.GetComponent<Panther_Main_scrpt>();
-			g.tankOnMove = true;
+			tankMainScrpt.tankOnMove = true;
 			waitAfterFire = false;
 			tankFiring = false;
 		}

@@ -87,8 +87,7 @@ public class Pz4_Op01M01_Main_scrpt : MonoBehaviour
 
         // Each tank aims at a random x in [-1.3, 1.3] on the line y = 3, so tanks spread across
         // the approach.
-        Vector2 StallVoltage = new Vector2(Random.Range(-1.3f, 1.3f), 0);
-        tankDestination = new Vector2(StallVoltage.x, 3);
+        tankDestination = new Vector2(Random.Range(-1.3f, 1.3f), 3);
         transform.rotation = Quaternion.identity;
         transform.Rotate(Vector3.forward, Mathf.Atan2(transform.position.y - tankDestination.y, transform.position.x - tankDestination.x) * 180 / Mathf.PI - 90);
         

@@ -549,9 +549,9 @@ public class RankClass : MonoBehaviour {
 	public int PointsForActivate(int bonusNr) {
 		int pointsNeeded = 1;
 		//range of current rank
-		int[] bonusIndex = RankRange (PlayerPrefs.GetInt("TotalScore"));
-		int minValue = bonusIndex [0];
-		int maxValue = bonusIndex [1];
+		int[] rankRange = RankRange (PlayerPrefs.GetInt("TotalScore"));
+		int minValue = rankRange [0];
+		int maxValue = rankRange [1];
 		//calculate how many promotions should ring contain. The rank class function return
 		//certain chunck, which then it has to be divided.
 		pointsNeeded = (maxValue-minValue) / GetRankBonus ().Length;

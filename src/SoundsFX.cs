@@ -3,9 +3,9 @@ using UnityEngine;
 public class SoundsFX : MonoBehaviour {
 
 	public void PlaySoundPlease(int id){
-		AudioSource[] speve = GetComponents<AudioSource>();
+		AudioSource[] sounds = GetComponents<AudioSource>();
 		// id indexes the AudioSources on this object in component order; out of range throws.
-		AudioSource sound = speve[id];
+		AudioSource sound = sounds[id];
 		sound.Play();
 	}
 }

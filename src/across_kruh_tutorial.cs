@@ -42,12 +42,12 @@ if (dropzoneRCollider.OverlapPoint(_target))
 	if (!dropzoneFCollider.OverlapPoint(_target))
 		{
 		//omazeme obrysy Fine_Dropzone
-		float dropzoneFscalePlus = GameObject.Find("DropzoneFine").transform.localScale.x/2;
-		float dropzoneFscaleMinus = GameObject.Find("DropzoneFine").transform.localScale.y/2;
-		float min_x = GameObject.Find("DropzoneFine").transform.localPosition.x-dropzoneFscalePlus;
-		float max_x = GameObject.Find("DropzoneFine").transform.localPosition.x+dropzoneFscalePlus;
-		float min_y = GameObject.Find("DropzoneFine").transform.localPosition.y-dropzoneFscaleMinus;
-		float max_y = GameObject.Find("DropzoneFine").transform.localPosition.y+dropzoneFscaleMinus;
+		float dropzoneFHalfX = GameObject.Find("DropzoneFine").transform.localScale.x/2;
+		float dropzoneFHalfY = GameObject.Find("DropzoneFine").transform.localScale.y/2;
+		float min_x = GameObject.Find("DropzoneFine").transform.localPosition.x-dropzoneFHalfX;
+		float max_x = GameObject.Find("DropzoneFine").transform.localPosition.x+dropzoneFHalfX;
+		float min_y = GameObject.Find("DropzoneFine").transform.localPosition.y-dropzoneFHalfY;
+		float max_y = GameObject.Find("DropzoneFine").transform.localPosition.y+dropzoneFHalfY;
 		if(_target.x > max_x)
 			{
 			_target.x = max_x;
