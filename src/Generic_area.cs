@@ -155,7 +155,7 @@ public class Generic_area : MonoBehaviour {
 
 		// An unassigned prefab field also reaches here as null and spawns nothing.
 		if(currentGObject!=null){
-			GameObject gaObjectNew = (GameObject)Instantiate (currentGObject, transform.position, Quaternion.identity);
+			GameObject gaObjectNew = Instantiate (currentGObject, transform.position, Quaternion.identity);
 			// The child is parented before the rotation, so it turns together with this area.
 			gaObjectNew.transform.parent = gameObject.transform;
 			// The turn is whole degrees from randomRotationMin to randomRoatationMax minus one,

@@ -27,7 +27,7 @@ public class Generic_area_TOP : MonoBehaviour {
 		}
 		
 		if(currentGObject!=null){
-			GameObject gaObjectNew = (GameObject)Instantiate (currentGObject, transform.position, Quaternion.identity);
+			GameObject gaObjectNew = Instantiate (currentGObject, transform.position, Quaternion.identity);
 			gaObjectNew.transform.parent = gameObject.transform;
 			// Turns a whole number of degrees, 0–359, around z, and only when something was
 			// spawned.

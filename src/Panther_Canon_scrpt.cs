@@ -27,7 +27,7 @@ public class Panther_Canon_scrpt : MonoBehaviour {
 			TrainPositionDouble.z = 1f;
 			
 			GameObject projectileClone;
-			projectileClone = (GameObject)Instantiate (Projectile);
+			projectileClone = Instantiate (Projectile);
 			projectileClone.transform.position = transform.position;
 			projectileClone.GetComponent<Tank_Projectile_sc>().prjctlDirection = TrainPositionDouble;
 			turretController.canonFire = false;

@@ -25,7 +25,7 @@ public class Pz38_Canon_scrpt : MonoBehaviour {
             // direction.
             Vector3 tankFireDirection = tankTurretScrpt.trainPosition;
             tankFireDirection.z = 1;
-            GameObject taProjectile = Instantiate(Projectile) as GameObject;
+            GameObject taProjectile = Instantiate(Projectile);
             taProjectile.transform.position = transform.position;
             taProjectile.GetComponent<Tank_Projectile_sc>().prjctlDirection = tankFireDirection;
             // Cleared at once so only one projectile comes from each shot.

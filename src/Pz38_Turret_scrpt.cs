@@ -44,7 +44,7 @@ public class Pz38_Turret_scrpt : MonoBehaviour {
 								tankFiring = true;
 								Pz38_Main_scrpt tankMainScrpt2= transform.parent.GetComponent< Pz38_Main_scrpt > ();
 								tankMainScrpt2.tankOnMove = false;
-								trainPosition = (Vector2) GameObject.Find ("Armored Train").transform.position;
+								trainPosition = GameObject.Find ("Armored Train").transform.position;
 								// Only the train's y is kept; x is a random point along it, so
 								// shots spread over the train.
 								trainPosition.x = Random.Range (-2.3f, 2.3f);

@@ -24,7 +24,7 @@ public class Pz3_Canon_scrpt : MonoBehaviour {
 			Vector3 train = tankturretscrpt.trainPosition;
 			// z is set to 1 in the target handed to the shell.
 			train.z = 1.0f;
-			GameObject bullet = (GameObject)Instantiate (Projectile);
+			GameObject bullet = Instantiate (Projectile);
 			bullet.transform.position = transform.position;
 			bullet.GetComponent<Tank_Projectile_sc>().prjctlDirection = train;
 			tankturretscrpt.canonFire = false;

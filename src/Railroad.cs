@@ -38,7 +38,7 @@ public class Railroad : MonoBehaviour {
         if(railroadObject == null) {
             railroadObject = railroadObject0;
         }
-        GameObject railroad = Instantiate(railroadObject, transform.position, Quaternion.identity) as GameObject;
+        GameObject railroad = Instantiate(railroadObject, transform.position, Quaternion.identity);
         railroad.transform.parent = gameObject.transform;       
     }
 }

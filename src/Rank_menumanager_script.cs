@@ -141,14 +141,14 @@ public class Rank_menumanager_script : MonoBehaviour {
 			GameObject.FindGameObjectWithTag("Rank Class").GetComponent<RankClass>().ChangePrefString(0);
 
 			//change rank big label
-			gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_Rank_" + rank) as Sprite;
+			gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_Rank_" + rank);
 		}
 
 		//refresh name
 		rankText.text = rankClass.GetComponent<RankClass>().RankByLanguage(PlayerPrefs.GetInt("TotalScore"), "0", language);
 
 		//refresh graphics
-		gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_Rank_" + rank) as Sprite;
+		gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_Rank_" + rank);
 
 		if (Input.GetKeyDown (KeyCode.Escape)) {
 			GameObject.Find("MainMenuManager").GetComponent<MainMenu_Manager_sc>().ChangeMenu("main");
@@ -179,7 +179,7 @@ public class Rank_menumanager_script : MonoBehaviour {
 		}
 		
 		//refresh graphics
-		gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_Rank_" + rank) as Sprite;
+		gameObject.GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_Rank_" + rank);
 	}
 
 	public void ShowNextRank() {
@@ -193,9 +193,9 @@ public class Rank_menumanager_script : MonoBehaviour {
 		// NextRankName returns "" above the last rank, never "ODIN", so the else branch is taken
 		// only when the next rank really is named that way.
 		if (nextRank!="ODIN") {
-			nextRankBadge.GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_Rank_" + nextRank) as Sprite;
+			nextRankBadge.GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_Rank_" + nextRank);
 		} else {
-			nextRankBadge.GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_Rank-bckgrnd_mainmenu") as Sprite;
+			nextRankBadge.GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_Rank-bckgrnd_mainmenu");
 		}
 
 	}

@@ -31,7 +31,7 @@ public class Tank_Basic_canon_sc : MonoBehaviour {
             // The target's z is forced to 1 before it becomes the projectile direction.
             PositionOfTrain.z = 1.0f;
 
-            GameObject firedProjectile = Instantiate (Projectile) as GameObject;
+            GameObject firedProjectile = Instantiate (Projectile);
             firedProjectile.transform.position = transform.position;
             firedProjectile.GetComponent<Tank_Projectile_sc>().prjctlDirection = PositionOfTrain;
 

@@ -19,7 +19,7 @@ public class Tiger_Canon_scrpt : MonoBehaviour {
 			// Z 1 matches the z the projectile forces on itself, so it can reach its target
 			// exactly.
 			trainPosition.z = 1.0f;
-			GameObject cannonProjectile = (GameObject) Instantiate (Projectile);
+			GameObject cannonProjectile = Instantiate (Projectile);
 			cannonProjectile.transform.position = transform.position;
 			cannonProjectile.GetComponent<Tank_Projectile_sc>().prjctlDirection = trainPosition;
 			turretscrpt.canonFire = false;

@@ -25,7 +25,7 @@ public class VK3001H_Canon_scrpt : MonoBehaviour {
 				// train's current position.
 				Vector3 prjctlDir = spawnChild.trainPosition;
 				prjctlDir.z = 1;
-				GameObject enemyDestruct = (GameObject)Instantiate(Projectile);
+				GameObject enemyDestruct = Instantiate(Projectile);
 				enemyDestruct.transform.position = transform.position;
 				enemyDestruct.GetComponent<Tank_Projectile_sc>().prjctlDirection = prjctlDir;
 				// Clearing the flag limits each aim to a single shot.

@@ -45,7 +45,7 @@ public class bonus_crate : MonoBehaviour {
         // Aiming the crosshair at the crate grants a common bonus for the vehicle name.
         if (coll.tag == "crosshair_cross")
         {
-            gameController.GetComponent<GameController>().ChooseBonus(vehicle, "common", transform.position);
+            gameController.ChooseBonus(vehicle, "common", transform.position);
             Destroy(gameObject);
         }
     }

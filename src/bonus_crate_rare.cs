@@ -43,7 +43,7 @@ public class bonus_crate_rare : MonoBehaviour {
             Destroy(gameObject);
         }
         if (coll.tag == "crosshair_cross") {
-            gameController.GetComponent<GameController>().ChooseBonus(vehicle, "rare", transform.position);
+            gameController.ChooseBonus(vehicle, "rare", transform.position);
 
            // The tutorial scene and the first mission do not show the rare-crate indicator; the
            // object named Ingame RCrates must exist in every other scene.

@@ -47,7 +47,7 @@ public class support_crate : MonoBehaviour {
 		if (coll.tag == "crosshair_cross")
 		{
 			// Only the player's crosshair claims the crate's support.
-			gameController.GetComponent<GameController>().ChooseSupport(transform.position);
+			gameController.ChooseSupport(transform.position);
 			Destroy(gameObject);
 		}
 		
