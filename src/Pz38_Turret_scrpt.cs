@@ -70,9 +70,9 @@ public class Pz38_Turret_scrpt : MonoBehaviour {
 			Quaternion rotation = Quaternion.AngleAxis (whereToShot, Vector3.forward);
 			this.transform.rotation = Quaternion.Slerp (this.transform.rotation, rotation, turretSpeed * Time.deltaTime);
 			float turretZRotation = this.transform.rotation.eulerAngles.z;
-			float angleCalculation = turretZRotation - rotation.eulerAngles.z;
-			// Fire once the turret is within 1 degree of the aim; if the angle wraps around 0/360
-			// the difference reads near 360 and this waits.
+			// Fire once the turret is within 1 degree of the aim, taken as the shortest signed angle
+			// so it also holds across 0/360.
+			float angleCalculation = Mathf.DeltaAngle(rotation.eulerAngles.z, turretZRotation);
 			if (Mathf.Abs(angleCalculation) <= 1) {
 				canonFire = true;
 				whenCanGo = Time.time + 2;
