@@ -154,7 +154,8 @@ public class GameHost
         foreach (Text t in go.GetComponentsInChildren<Text>(true))
             output.WriteLine($"  {t.name}{(t.gameObject.activeInHierarchy ? "" : " (inactive)")}: {t.text.Replace("\n", " | ")}");
         foreach (Image i in go.GetComponentsInChildren<Image>(true))
-            if (i.sprite != null) output.WriteLine($"  {i.name} (image{(i.gameObject.activeInHierarchy ? "" : ", inactive")}): {i.sprite.name}");
+            output.WriteLine(i.sprite != null ? $"  {i.name} (image{(i.gameObject.activeInHierarchy ? "" : ", inactive")}): {i.sprite.name}"
+                : $"  {i.name} (fill): {i.fillAmount.ToString("0.00", CultureInfo.InvariantCulture)}");
     }
 
     void Prefs(string[] a)

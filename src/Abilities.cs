@@ -285,7 +285,7 @@ public class Abilities : MonoBehaviour
             aPText.text = "0.3";
 
             flamesRankBar.fillAmount = 0.5f;
-            flamesNextRankBar.fillAmount = 0.25f;
+            flamesNextRankBar.fillAmount = 0.5f;
             flamesText.text = "5";
 
             repairRankBar.fillAmount = 0.4f;
@@ -534,7 +534,7 @@ public class Abilities : MonoBehaviour
             hENextRankBar.fillAmount = 0.75f;
             hEText.text = "4";
 
-            aPRankBar.fillAmount = 0.75f;
+            aPRankBar.fillAmount = 1f;
             aPNextRankBar.fillAmount = 1f;
             aPText.text = "0.1";
 

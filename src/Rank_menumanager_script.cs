@@ -190,9 +190,7 @@ public class Rank_menumanager_script : MonoBehaviour {
 		//get next rank name
 		nextRank = rankClass.GetComponent<RankClass>().NextRankName(PlayerPrefs.GetInt("TotalScore"));
 
-		// NextRankName returns "" above the last rank, never "ODIN", so the else branch is taken
-		// only when the next rank really is named that way.
-		if (nextRank!="ODIN") {
+		if (nextRank!="") {
 			nextRankBadge.GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_Rank_" + nextRank);
 		} else {
 			nextRankBadge.GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_Rank-bckgrnd_mainmenu");

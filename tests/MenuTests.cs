@@ -67,6 +67,8 @@ public class MenuTests
             Assert.Contains("Rank Progress: " + progress, shown);
             Assert.Contains("Next Rank: " + next + "\n", shown);
         }
+        // the technical sergeant's flamethrower does not get worse at the next rank
+        Assert.Contains("flamesNextRankBar (fill): 0.50", game.Do("show Abilities"));
         // at 12000 the technical sergeant's first bonus (4 Dogtags) is due, the second not yet
         Assert.Contains("not interactable", game.Do("press Bonus_2"));
         game.Do("press Bonus_1");
@@ -80,6 +82,9 @@ public class MenuTests
         Assert.Equal(new[] { "  badgeTechnicalSergeant (image): badgeTechnicalSergeant" }, popup.Split('\n').Where(l => l.Contains("(image):")));
         Assert.Contains("ACHIEVEMENT_ID_TECHNICAL_SERGEANT: 100", game.Do("press PlayGames ShowAchievementsUI"));
         Assert.Equal("rank", game.Str("Menu"));
+        // a major's AP bar is full, as his rate is; above the last rank the next badge is the blank background
+        Assert.Contains("aPRankBar (fill): 1.00", game.Do("prefs TotalScore 65000", "load Main_Menu", "show Abilities"));
+        Assert.Contains("Next Rank Badge (image): icon_Rank-bckgrnd_mainmenu", game.Do("prefs TotalScore 250000", "load Main_Menu", "press MainMenuManager ChangeMenu rank", "show rank"));
     }
 
     [Fact]
