@@ -24,9 +24,6 @@ public class Campaign_Manager : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// Runs before the tag lookup below, so gameController must already be assigned in the
-		// inspector at this point.
-		UpdatePauseMenu ();
 		GameObject gameMgr = GameObject.FindWithTag("GameController");
 		if (gameMgr != null){
 			gameController = gameMgr.GetComponent<GameController>();
@@ -39,6 +36,7 @@ public class Campaign_Manager : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("cmpmission") == 1) {
 			Instantiate(cmission01, transform);
 		}
+		UpdatePauseMenu ();
 	}
 
 	public void CmpMissionVictory (string mission){

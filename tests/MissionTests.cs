@@ -100,6 +100,7 @@ public class MissionTests
         using HostRun game = new HostRun();
         Assert.Equal("10000", game.Str("cmpgn01"));
         Assert.Contains("Scene: Campaign_Mission", game.Do("press MainMenuManager ChangeMenu campaign", "press Campaign_Mission_1", "scene"));
+        Assert.Contains("Title: CAMPAIGN - MISSION 1", game.Do("show Pause Menu"));
         Assert.Contains("Goal: Pz38 destroyed: 0", game.Do("key escape", "show Pause Menu"));
         game.Do("press Pause_Menu Unpause");
         ShootTankAt(game, 0, 2);
