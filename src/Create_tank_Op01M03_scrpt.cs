@@ -258,7 +258,7 @@ public class Create_tank_Op01M03_scrpt : MonoBehaviour {
 			}
 		}
 		//5. level 1. cast...0-5%t01,5-15%t02,15-30%t03,30-60%t04,60-90%t05,95-99%t06,99%t07
-		if (level == 4 && part == 1) {
+		if (level == 5 && part == 1) {
 			int rnd = Random.Range (1, 22);
 			if(rnd == 1){//ravj, otevrene kolo, vstupni level
 				whichTank = tank01;

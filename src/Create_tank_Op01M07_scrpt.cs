@@ -379,7 +379,7 @@ public class Create_tank_Op01M07_scrpt : MonoBehaviour
 			} 
 		}
 		
-		if (level == 4 && part == 1)
+		if (level == 5 && part == 1)
 		{
 			int rnd;
 			rnd = Random.Range (1,22);

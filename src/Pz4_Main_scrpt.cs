@@ -338,7 +338,7 @@ public class Pz4_Main_scrpt : MonoBehaviour {
 				stringHitText = stringHitText + "Motor +" + motorPTS + "pts.\n";
 			}
 			if (motorHit == "AP20" || motorHit == "Flames") {
-				if (motorHit == "AP20mm") {
+				if (motorHit == "AP20") {
 					aPEndurance -= 1;
 					tankSpeed = tankSpeed * 0.9f;
 					if (aPEndurance <= 0) {
@@ -347,7 +347,7 @@ public class Pz4_Main_scrpt : MonoBehaviour {
 				} else {
 					if (motorHit == "Flames") {
 						motorHP = 0;
-						if (deathInFlames == false) {
+						if (deathInFlames == false && hit == false) {
 							// The flame bonus is the sum of all part points: 20+10+6+10+5+5 = 56.
 							// deathInFlames limits it to once.
 							int bonusPoints = ammorackPTS + motorPTS + hullPTS + turretPTS + leftTrackPTS + rightTrackPTS;

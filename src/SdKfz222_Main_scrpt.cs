@@ -387,9 +387,7 @@ public class SdKfz222_Main_scrpt : MonoBehaviour {
 
             if (motorHit == "AP20" || motorHit == "Flames")
             {
-                // Inside this branch motorHit is only "AP20" or "Flames", so this "AP20mm" check
-                // never matches and AP20 motor hits change nothing.
-                if (motorHit == "AP20mm")
+                if (motorHit == "AP20")
                 {
                     aPEndurance = aPEndurance - 1;
                     tankSpeed = tankSpeed * 0.9f;
@@ -402,7 +400,7 @@ public class SdKfz222_Main_scrpt : MonoBehaviour {
                 if (motorHit == "Flames")
                 {
                     motorHP = 0;
-                    if (deathInFlames == false)
+                    if (deathInFlames == false && hit == false)
                     {
                         // Dying in flames pays the sum of all part values once: 70+40+25+30+20+20
                         // = 205 points.

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// This turret reads Pz38_Main_scrpt from its parent, so it only works on an object that has that
-/// component.
+/// This turret reads SdKfz222_Main_scrpt from its parent, so it only works on an object that has
+/// that component.
 /// </summary>
 public class SdKfz222_turret : MonoBehaviour {
 
@@ -31,7 +31,7 @@ public class SdKfz222_turret : MonoBehaviour {
     void Update()
     {
 
-        Pz38_Main_scrpt parentPZ = transform.parent.GetComponent<Pz38_Main_scrpt>();
+        SdKfz222_Main_scrpt parentPZ = transform.parent.GetComponent<SdKfz222_Main_scrpt>();
 
         bool amOnFire = parentPZ._ImOnFire;
         Vector3 tankDestination = parentPZ.tankDestination;
@@ -49,7 +49,7 @@ public class SdKfz222_turret : MonoBehaviour {
                 if (wantToShot >= 4)
                 {
                     tankFiring = true;
-                    Pz38_Main_scrpt scriptA = transform.parent.GetComponent<Pz38_Main_scrpt>();
+                    SdKfz222_Main_scrpt scriptA = transform.parent.GetComponent<SdKfz222_Main_scrpt>();
                     scriptA.tankOnMove = false;
 
                     trainPosition = GameObject.Find("Armored Train").transform.position;
@@ -100,7 +100,7 @@ public class SdKfz222_turret : MonoBehaviour {
 
         if (whenCanGo < Time.time && waitAfterFire == true)
         {
-            Pz38_Main_scrpt scriptA = transform.parent.GetComponent<Pz38_Main_scrpt>();
+            SdKfz222_Main_scrpt scriptA = transform.parent.GetComponent<SdKfz222_Main_scrpt>();
             scriptA.tankOnMove = true;
             waitAfterFire = false;
             tankFiring = false;
