@@ -405,9 +405,9 @@ public bool tankAhead;
 	//TURRET HP KONEC
 
 	//HEDAMAGE
-	if (hEShellDamage)
+	if (hEShellDamage && !heReported)
 	{
-		hEShellDamage = false;
+		heReported = true;
 		gameController.DamagedByHE("Panther", "HEShell");	//HE SHELL COUNT PRO DÚMEK
 	}
 
@@ -431,7 +431,7 @@ public bool tankAhead;
 			}
 			if(motorHit == "Flames"){
 				motorHP = 0;
-								if(!deathInFlames){
+								if(!deathInFlames && !hit){
 					// A flame kill awards the sum of all part points once, 115 with the current
 					// values; deathInFlames guards against paying again.
 					int _ImOnFireBonus = ammorackPTS + motorPTS + hullPTS + turretPTS + leftTrackPTS + rightTrackPTS;

@@ -454,12 +454,12 @@ public class Pz38_Main_scrpt : MonoBehaviour
                         motorHP = 0;
                     }
                 }
-                // A flame hit always kills through the motor. The first one also awards the sum of
-                // all part points as a bonus: 6+4+2+4+2+2 = 20.
+                // A flame hit always kills through the motor. The first one on a tank not yet
+                // destroyed also awards the sum of all part points as a bonus: 6+4+2+4+2+2 = 20.
                 if (motorHit == "Flames")
                 {
                     motorHP = 0;
-                    if (!deathInFlames)
+                    if (!deathInFlames && !hit)
                     {
                         int stringScorePtn = ammorackPTS + motorPTS +hullPTS + turretPTS + leftTrackPTS + rightTrackPTS;
                         gameController.AddScore(stringScorePtn);

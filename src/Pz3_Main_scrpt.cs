@@ -426,7 +426,7 @@ public class Pz3_Main_scrpt : MonoBehaviour
                 if (motorHit == "Flames")
                 {
                     motorHP = 0;
-                    if (!deathInFlames)
+                    if (!deathInFlames && !hit)
                     {
                         int killBonus = ammorackPTS + motorPTS + hullPTS + turretPTS + leftTrackPTS + rightTrackPTS;
                         gameController.AddScore(killBonus);

@@ -377,7 +377,7 @@ public class Tiger_Main_scrpt : MonoBehaviour
 				}
 				if (motorHit == "Flames") {
 					motorHP = 0;
-					if (deathInFlames == false) {
+					if (deathInFlames == false && hit == false) {
 						
 						// Flames pay the sum of all part points once, 60+30+20+20+15+15 = 160,
 						// guarded by deathInFlames.

@@ -331,7 +331,7 @@ public class VK3001H_Main_scrpt : MonoBehaviour {
 				}
 				if (motorHit == "Flames") {
 					motorHP = 0;
-					if (!deathInFlames) {
+					if (!deathInFlames && !hit) {
 						// A flame kill pays the sum of all part values once: 30+15+10+15+8+8 = 86
 						// points.
 						int pts = ammorackPTS + motorPTS + hullPTS + turretPTS + leftTrackPTS + rightTrackPTS;

@@ -92,6 +92,10 @@ public class BattleTests
         Assert.Contains("Score: 20", game.Do("show HUD"));
         Assert.True(pz4.GetComponent<Pz4_Main_scrpt>().hit);
         Assert.Equal(0, Controller.tanksDestroyed);
+        // flames on the burning vehicle pay no flame bonus and count no vehicle burnt
+        Blast(game, GameObject.Find("Armored Train").GetComponent<Train_Move_sc>().playerFlamethrower.GetComponent<Flamethrower>().flame.GetComponent<Flame_Holder>().justFlame, pz4, "MotorHit");
+        Assert.Contains("Score: 20", game.Do("show HUD"));
+        Assert.Equal(0, Controller.flamesdeathCounter);
         game.Do("wait 9");
         Assert.True(pz4 == null);
         Assert.Equal(1, Controller.tanksDestroyed);
@@ -139,6 +143,14 @@ public class BattleTests
         Assert.False(main.tankOnMove);
         Assert.Equal(1, Controller.damagedByHESHell);
         Assert.Equal(16, Controller.score);
+
+        // HE on a Panther's turret stops it too, and a vehicle is counted once however often HE hits it
+        GameObject panther = Vehicle("tank06", -1, 1, 1);
+        Blast(game, he, panther, "TurretHit");
+        Assert.False(panther.GetComponent<Panther_Main_scrpt>().tankOnMove);
+        game.Do("wait 0.5");
+        Blast(game, he, panther, "TurretHit");
+        Assert.Equal(2, Controller.damagedByHESHell);
     }
 
     [Fact]
